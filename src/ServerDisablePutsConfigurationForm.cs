@@ -36,7 +36,7 @@ namespace BelneLia.CIMIO.Management
 
             // Settings stay read-only while the server is starting or running, and OK is disabled
             // so nothing can be saved.
-            if (_server.ServerStatus == CimioServerStatus.Starting || _server.ServerStatus == CimioServerStatus.Started)
+            if (_server.ServerStatus == CimioServerStatus.Starting || _server.ServerStatus == CimioServerStatus.Running)
             {
                 cbEnablePutsOperations.Enabled = false;
                 rbEnablePutsAllTags.Enabled = false;

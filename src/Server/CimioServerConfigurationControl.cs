@@ -174,7 +174,7 @@ namespace BelneLia.CIMIO.Management.Server
                     item.StateImg = stateImg;
                     item.Status = serverStatus;
                     // OPCUA Checkup
-                    if (CimioServerFactory.GetServerType(server) == CimioServerType.OpcUa)
+                    if (CimioServerFactory.GetServerType(server) == CimioServerType.OPCUA)
                     {
                         string OPC_UA_READ_PROCESS = "OPC UA READ DIOP process";
                         string OPC_UA_WRITE_PROCESS = "OPC UA WRITE process";

@@ -32,7 +32,7 @@ namespace BelneLia.CIMIO.Management.Server
         /// Chosen by the radio buttons. It decides whether opcuaServerNode holds a host or an
         /// endpoint, and it is passed to discovery and stored on the server.
         /// </summary>
-        private OpcUaDiscoveryType m_discoveryType = OpcUaDiscoveryType.NORMAL;
+        private OpcUaDiscoveryType m_discoveryType = OpcUaDiscoveryType.Server;
         /// <summary>
         /// The host and endpoint texts are remembered separately so each discovery mode keeps its
         /// own entry.
@@ -298,7 +298,7 @@ namespace BelneLia.CIMIO.Management.Server
                 // then restores this value into the box.
                 m_discoveryServer = opcuaServerNode.Text;
                 // Setting this raises RadioButtonServer_CheckedChanged only if endpoint mode was
-                // selected, which switches discovery back to NORMAL.
+                // selected, which switches discovery back to Server.
                 RadioButtonServer.Checked = true;
             }
             else if (currentType == CimioServerType.SIMUA)
@@ -962,7 +962,7 @@ namespace BelneLia.CIMIO.Management.Server
             {
                 // In endpoint mode the node box holds an endpoint URL, not a computer name, so the
                 // label changes.
-                if (m_discoveryType == OpcUaDiscoveryType.WITH_ENDPOINT)
+                if (m_discoveryType == OpcUaDiscoveryType.Endpoint)
                 {
                     configActions.Add(String.Format("     OPC UA server endpoint: {0}", opcuaServerNode.Text));
                 }
@@ -1484,7 +1484,7 @@ namespace BelneLia.CIMIO.Management.Server
         {
             // Each discovery mode keeps its own remembered text. Switching the radio buttons then
             // restores the host name or the endpoint the operator last typed for that mode.
-            if (m_discoveryType == OpcUaDiscoveryType.WITH_ENDPOINT)
+            if (m_discoveryType == OpcUaDiscoveryType.Endpoint)
             {
                 m_discoveryEndpoint = opcuaServerNode.Text;
             }
@@ -1501,7 +1501,7 @@ namespace BelneLia.CIMIO.Management.Server
                 // The mode is set before the text so that opcuaServerNode_TextChanged, which fires
                 // on the assignment below, files the restored text under the new mode. In the
                 // other order the server text would be written into m_discoveryEndpoint.
-                m_discoveryType = OpcUaDiscoveryType.NORMAL;
+                m_discoveryType = OpcUaDiscoveryType.Server;
                 opcuaServerNode.Text = m_discoveryServer;
             }
         }
@@ -1512,9 +1512,9 @@ namespace BelneLia.CIMIO.Management.Server
             {
                 // The mode is set first for the same reason as in
                 // RadioButtonServer_CheckedChanged. The text assignment fires
-                // opcuaServerNode_TextChanged, which must see WITH_ENDPOINT so it stores into
+                // opcuaServerNode_TextChanged, which must see Endpoint so it stores into
                 // m_discoveryEndpoint.
-                m_discoveryType = OpcUaDiscoveryType.WITH_ENDPOINT;
+                m_discoveryType = OpcUaDiscoveryType.Endpoint;
                 opcuaServerNode.Text = m_discoveryEndpoint;
             }
         }

@@ -277,8 +277,8 @@ namespace BelneLia.CIMIO.Management.Server
                         CimioApi.GetServerConfiguration(opcServer);
 
                         // A running or starting server is stopped before its settings are written.
-                        if (opcServer.ServerStatus == CimioServerStatus.CIMIO_SERVER_RUNNING ||
-                            opcServer.ServerStatus == CimioServerStatus.CIMIO_SERVER_STARTING)
+                        if (opcServer.ServerStatus == CimioServerStatus.Running ||
+                            opcServer.ServerStatus == CimioServerStatus.Starting)
                         {
                             CimioApi.StopServer(opcServer);
                         }

@@ -120,7 +120,7 @@ namespace BelneLia.CIMIO.Management.Server
                     CimioApi.GetServerConfiguration(server);
 
                     // must stop the server before applying changes
-                    if (server.ServerStatus == CimioServerStatus.CIMIO_SERVER_STATUS_RUNNING || 
+                    if (server.ServerStatus == CimioServerStatus.Running || 
                         server.ServerStatus == CimioServerStatus.CIMIO_SERVER_STATUS_RUNNING_NEED_BACKFILL)
                     {
                         // Only the two running states lead to a stop. Other statuses are left as

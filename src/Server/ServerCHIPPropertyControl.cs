@@ -51,8 +51,8 @@ namespace BelneLia.CIMIO.Management.Server
                     // The server is stopped before the new settings are written, whether it is
                     // running or already stopping, so that the configuration is never changed
                     // under a live server.
-                    if (CHIP.ServerStatus == CimioServerStatus.RUNNING ||
-                        CHIP.ServerStatus == CimioServerStatus.STOPPING)
+                    if (CHIP.ServerStatus == CimioServerStatus.Running ||
+                        CHIP.ServerStatus == CimioServerStatus.Stopping)
                     {
                         CimioApi.StopServer(CHIP);
                     }

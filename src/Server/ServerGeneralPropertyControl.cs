@@ -135,7 +135,7 @@ namespace BelneLia.CIMIO.Management.Server
         {
             string wTag = null;
             string wTime = null;
-            if (CimioServerFactory.GetServerType(server) == CimioServerType.OPC)
+            if (CimioServerFactory.GetServerType(server) == CimioServerType.OPCDA)
             {
                 CimioApi.ExtractOpcDaWatchdogArguments(server.Processes[0].Argument, out wTag, out wTime);
                 ((server as CimioOpc).WatchDogTag) = wTag;
@@ -149,7 +149,7 @@ namespace BelneLia.CIMIO.Management.Server
         /// </summary>
         public void UpdateWatchDogData()
         {
-            if (CimioServerFactory.GetServerType(server) == CimioServerType.OPC)
+            if (CimioServerFactory.GetServerType(server) == CimioServerType.OPCDA)
             {
                 ((server as CimioOpc).WatchDogTag) = _server.WdTag;
                 if (_server.WdMaxTime == null)
@@ -186,7 +186,7 @@ namespace BelneLia.CIMIO.Management.Server
 
                 // The service is stopped before any input is checked, and the early returns below
                 // do not restart it.
-                if (server.ServerStatus == CimioServerStatus.Running || server.ServerStatus == CimioServerStatus.StartPending)
+                if (server.ServerStatus == CimioServerStatus.Running || server.ServerStatus == CimioServerStatus.Starting)
                 {
                     CimioApi.StopServer(server);
                 }

@@ -248,7 +248,7 @@ namespace BelneLia.CIMIO.Management.Server
             }
             ActionsPaneItems.Add(new Action("Delete", "Remove server", -1, "RemoveServer"));
 
-            if (CimioServerFactory.GetServerType(Server) == CimioServerType.DIOI)
+            if (CimioServerFactory.GetServerType(Server) == CimioServerType.OPCDA)
             {
                 int iAlamLevel = (int)Alarm.AL_CRITICAL;
                 this.WdImageIndex = 9;

@@ -29,7 +29,7 @@ namespace BelneLia.CIMIO.Management.Server
                     // Status is refreshed first so the stop decision uses the live state.
                     CimioApi.GetServerStatus(odxservice);
 
-                    if (odxservice.ServerStatus == CimioServerStatus.Running || odxservice.ServerStatus == CimioServerStatus.StartPending)
+                    if (odxservice.ServerStatus == CimioServerStatus.Running || odxservice.ServerStatus == CimioServerStatus.Starting)
                     {
                         CimioApi.StopServer(odxservice);
                     }

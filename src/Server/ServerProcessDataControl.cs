@@ -115,7 +115,7 @@ namespace BelneLia.CIMIO.Management.Server
                     {
                         CimioPD target = this.server as CimioPD;
                         CimioApi.GetServerConfiguration(target);
-                        if (target.ServerStatus == CimioServerStatus.Errored ||
+                        if (target.ServerStatus == CimioServerStatus.Error ||
                            target.ServerStatus == CimioServerStatus.Stopped)
                         {
                             CimioApi.StopServer(target);

@@ -71,31 +71,31 @@ namespace BelneLia.CIMIO.Management.Server
 			CimioServerType serverType = CimioServerFactory.GetServerType(targetServer);
 			switch(serverType)
 			{
-				case CimioServerType.OpcDa:
+				case CimioServerType.OPCDA:
 					devicePropertyControl = new OpcPropertyControl(this);
 					break;
-				case CimioServerType.Opc:
+				case CimioServerType.OPCUA:
 					devicePropertyControl = new OpcUAPropertyControl(this);
 					break;
-				case CimioServerType.ROC:
+				case CimioServerType.FOXRNI:
 					devicePropertyControl = new ServerRNIPropertyControl(this);
 					break;
-				case CimioServerType.SemAPI:
+				case CimioServerType.FIC:
 					devicePropertyControl = new ServerSemAPIControl(this);
 					break;
-				case CimioServerType.CHIP:
+				case CimioServerType.FOXCHIP:
 					devicePropertyControl = new ServerCHIPPropertyControl(this);
 					break;
-				case CimioServerType.SetCIM:
+				case CimioServerType.SETCIM_200:
 					devicePropertyControl = new ServerSetCIMPropertyControl(this);
 					break;
-				case CimioServerType.ODX:
+				case CimioServerType.ODXA:
 					devicePropertyControl = new ServerODXPropertyControl(this);
 					break;
-				case CimioServerType.ACG10:
+				case CimioServerType.DIR42:
 					devicePropertyControl = new ServerACG10PropertyControl(this);
 					break;
-				case CimioServerType.ProcessData:
+				case CimioServerType.PROCESS_DATA:
 					devicePropertyControl = new ServerProcessDataControl(this);
 					break;
 				default:

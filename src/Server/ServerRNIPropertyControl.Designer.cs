@@ -55,8 +55,8 @@ namespace BelneLia.CIMIO.Management.Server
             {
                 CimioRNI newConfig = (CimioRNI)server;
                 CimioApi.GetServerStatus(newConfig);
-                if ((newConfig.ServerStatus == CimioServerStatus.SERVER_STATUS_STARTED)
-                    || (newConfig.ServerStatus == CimioServerStatus.SERVER_STATUS_ERROR))
+                if ((newConfig.ServerStatus == CimioServerStatus.Running)
+                    || (newConfig.ServerStatus == CimioServerStatus.Error))
                 {
                     CimioApi.StopServer(newConfig);
                 }

@@ -410,54 +410,54 @@ namespace BelneLia.CIMIO.Management.Server
             ScopeNode serverTypeNode = null;
             string type = "";
             // Maps the server type to the display name of its group node. Types not listed fall
-            // into the "Self-defined Interface" group, and CST_UA and CST_DATA2CLIENT share the
+            // into the "Self-defined Interface" group, and OPCUA and SIMUA share the
             // OPC UA group.
             switch (CimioServerFactory.GetServerType(server)) 
             {
-                case CimioServerType.CST_ACG10S:
+                case CimioServerType.DIR42:
                     type = "ACG10S Interface";
                     break;
-                case CimioServerType.CST_FOCUS:
+                case CimioServerType.FOXCHIP:
                     type = "FCH Interface";
                     break;
-                case CimioServerType.CST_FOXAPI:
+                case CimioServerType.FOXB_FOXAPI:
                     type = "Fox API Interface";
                     break;
-                case CimioServerType.CST_MEASUREX_ODX:
+                case CimioServerType.ODXA:
                     type = "Measurex ODX Interface";
                     break;
-                case CimioServerType.CST_OPC:
+                case CimioServerType.OPCDA:
                     type = "OPC Interface";
                     break;
-                case CimioServerType.CST_UA:
-                case CimioServerType.CST_DATA2CLIENT:
+                case CimioServerType.OPCUA:
+                case CimioServerType.SIMUA:
                     type = "OPC UA Interface";
                     break;
-                case CimioServerType.CST_OSIPI:
+                case CimioServerType.PIDAS:
                     type = "PI Interface";
                     break;
-                case CimioServerType.CST_RNI:
+                case CimioServerType.FOXRNI:
                     type = "RNI Interface";
                     break;
-                case CimioServerType.CST_RSLINX:
+                case CimioServerType.RSLINX:
                     type = "RSLinx Interface";
                     break;
-                case CimioServerType.CST_SEMAPI:
+                case CimioServerType.FIC:
                     type = "Bailey semAPI Interface";
                     break;
-                case CimioServerType.CST_SIM:
+                case CimioServerType.SETCIM_200:
                     type = "IP.21 Interface";
                     break;
-                case CimioServerType.CST_SIMULATION:
+                case CimioServerType.SIMUL:
                     type = "Simulation Interface";
                     break;
-                case CimioServerType.CST_WESTINGHOUSE:
+                case CimioServerType.WIN:
                     type = "Westinghouse Interface";
                     break;
-                case CimioServerType.CST_PROCESSDATA:
+                case CimioServerType.PROCESS_DATA:
                     type = "ProcessData Interface";
                     break;
-                case CimioServerType.CST_APC:
+                case CimioServerType.DMCPLUS:
                     type = "Aspen DMCplus Interface";
                     break;
                 default:
@@ -487,7 +487,7 @@ namespace BelneLia.CIMIO.Management.Server
 
                     // Only a newly created OPC group gets the property form view; groups for other
                     // types have no view description added here.
-                    if (CimioServerFactory.GetServerType(server) == CimioServerType.CST_OPC)
+                    if (CimioServerFactory.GetServerType(server) == CimioServerType.OPCDA)
                     {
                         FormViewDescription propertyFormView;
                         propertyFormView = new FormViewDescription();

@@ -33,10 +33,10 @@ namespace BelneLia.CIMIO.Management.Server
                     // Reads the status into sem first, so the check below sees the server's
                     // current state rather than a stale one.
                     CimioApi.GetServerStatus(sem);
-                    // Only a server that is Started or in Error is stopped before the new settings
+                    // Only a server that is Running or in Error is stopped before the new settings
                     // are written. Any other state is left as it is, and nothing in this method
                     // starts the server again.
-                    if (sem.ServerStatus == CimioServerStatus.Started || sem.ServerStatus == CimioServerStatus.Error)
+                    if (sem.ServerStatus == CimioServerStatus.Running || sem.ServerStatus == CimioServerStatus.Error)
                     {
                         CimioApi.StopServer(sem);
                     }
