@@ -1,5 +1,3 @@
-using Belnelia.Cimio.CimioInterfaceManager.PI;
-using BelneLia.CimIO;
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Belnelia.Enterprise.CommonDialogs;
+using BelneLia.Enterprise.CommonDialogs;
 using BelneLia.CIMIO.API;
 using System.Threading;
 
@@ -251,10 +252,10 @@ namespace BelneLia.CIMIO.Management.Server
             m_currentPage = m_wizardCollaborativeSetup.WizardPages[e.TabIndex];
             m_wizardStagePanel1.CurrentStage = m_wizardStagePanel1.Stages[e.TabIndex];
 
-            if (m_currentPage == m_wizardPage3ResumeForward)
+            if (m_currentPage == m_wizardPage2StoreQueueStatus)
             {
-                // The resume page starts with Finish disabled; the user must enable it before
-                // forwarding can resume.
+                // Finish stays disabled while the source queue status is awaited; the resume
+                // page enables it.
                 m_wizardCollaborativeSetup.FinishButtonEnabled = false;
             }
             else

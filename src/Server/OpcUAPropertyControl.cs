@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BelneLia.CIMIO.API;
 using Microsoft.ManagementConsole;
 using BelneLia.UA.Client.AC.DiscoveryModule;
-using Belnelia.Enterprise.CommonDialogs_Implementation;
 
 namespace BelneLia.CIMIO.Management.Server
 {

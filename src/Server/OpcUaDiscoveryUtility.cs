@@ -26,7 +26,7 @@ namespace BelneLia.CIMIO.Management.Server
             String currentProcessName = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
             //If this manager is getting called from test case, we need to use the .Config.XML from the Manager folder. using Assembly location should do the trick
             // If this manager is used from the development path , then still we should be good.
-            string installationDirectory = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetAssembly(typeof(OPCBinding.OPCProperty.OpcUAPropertyControl)).Location);
+            string installationDirectory = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetAssembly(typeof(OpcUAPropertyControl)).Location);
             // The configuration file is looked up next to the assembly holding
             // OpcUAPropertyControl, not next to the running process, so the same file is found
             // whether the caller is the console or a test host.

@@ -1,7 +1,5 @@
 using Microsoft.ManagementConsole;
 
-using OPCBinding;
-using OPCBinding.OPCProperty;
 using Opc.Ua;
 using Opc.Ua.Configuration;
 using System.Windows;
