@@ -1,4 +1,4 @@
-// Stand-in for the Cim-IO manager API library (namespace BelneLia.CIMIO.API) and for the manager
+// Stand-in for the manager API library (namespace BelneLia.CIMIO.API) and for the manager
 // service behind it. The manager's state lives in the CIMIOROOT folder (see StandInFiles.cs):
 //   interfaces/NAME.txt   one interface: key=value settings, status and Process= lines
 //   manager.txt           Running, Startable, AutoStart, CollaborativeChange, Notified,
@@ -32,7 +32,7 @@ namespace BelneLia.CIMIO.API
         private static string ManagerFile { get { return StandInFiles.PathOf("manager.txt"); } }
 
         /// <summary>
-        /// Opens a session with the manager; fails when the Cim-IO folder cannot be used.
+        /// Opens a session with the manager; fails when the manager folder cannot be used.
         /// </summary>
         public static void Init(string sessionName)
         {
@@ -44,7 +44,7 @@ namespace BelneLia.CIMIO.API
             }
             catch (Exception ex)
             {
-                throw new InvalidOperationException(string.Format("The Cim-IO folder {0} cannot be used: {1}", StandInFiles.Root, ex.Message), ex);
+                throw new InvalidOperationException(string.Format("The manager folder {0} cannot be used: {1}", StandInFiles.Root, ex.Message), ex);
             }
             session = sessionName;
         }
@@ -68,7 +68,7 @@ namespace BelneLia.CIMIO.API
             RequireSession();
             if (!ManagerSetting("Startable", true))
             {
-                throw new InvalidOperationException(string.Format("The Cim-IO manager service did not start within {0} seconds.", timeoutSeconds));
+                throw new InvalidOperationException(string.Format("The manager service did not start within {0} seconds.", timeoutSeconds));
             }
             StandInFiles.Set(ManagerFile, "Running", "true");
         }
@@ -412,7 +412,7 @@ namespace BelneLia.CIMIO.API
         {
             if (session == null)
             {
-                throw new InvalidOperationException("There is no session with the Cim-IO manager.");
+                throw new InvalidOperationException("There is no session with the manager.");
             }
         }
 
@@ -420,7 +420,7 @@ namespace BelneLia.CIMIO.API
         {
             if (!IsCIMIOManagerRunning())
             {
-                throw new InvalidOperationException("The Cim-IO manager service is not running.");
+                throw new InvalidOperationException("The manager service is not running.");
             }
         }
 

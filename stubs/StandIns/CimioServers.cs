@@ -1,4 +1,4 @@
-// Stand-in for the Cim-IO manager API library (namespace BelneLia.CIMIO.API): the interface
+// Stand-in for the manager API library (namespace BelneLia.CIMIO.API): the interface
 // classes, their settings and the enums. Only the members the snap-in calls are here; the
 // manager's behaviour is in CimioApi.cs.
 using System;
