@@ -124,7 +124,7 @@ namespace Belnelia.Enterprise.CommonDialogs
             backButton.Text = "< Back";
             cancelButton.Text = "Cancel";
             helpButton.Text = "Help";
-            backButton.Click += delegate { Move(-1); };
+            backButton.Click += delegate { MoveBy(-1); };
             nextButton.Click += delegate
             {
                 if (InFinishState && !finishButtonShown)
@@ -133,7 +133,7 @@ namespace Belnelia.Enterprise.CommonDialogs
                 }
                 else
                 {
-                    Move(1);
+                    MoveBy(1);
                 }
             };
             finishButton.Click += delegate { RaiseFinish(); };
@@ -224,7 +224,7 @@ namespace Belnelia.Enterprise.CommonDialogs
             }
         }
 
-        private void Move(int step)
+        private void MoveBy(int step)
         {
             int index = WizardPages.IndexOf(currentPage);
             WizardEventArgs args = new WizardEventArgs(index);

@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Linq;
+using BelneLia.CIMIO.API;
+using BelneLia.CIMIO.Management;
+using Microsoft.ManagementConsole;
+using Xunit;
+
+namespace CIMIOInterfaceManager.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartShowsOneGroupPerTypeWithItsInterfacesAndCloseEndsTheSession()
+        {
+            using (ConsoleSession session = new ConsoleSession())
+            {
+                session.AddInterface("IO_OPC1", "OPCDA", "Running");
+                session.AddInterface("IO_OPC2", "OPCDA", "Stopped");
+                session.AddInterface("IO_PD1", "PROCESS_DATA", "Stopped");
+                session.Start();
+
+                Assert.Equal("Cim-IO Interfaces", session.RootNode.DisplayName);
+                Assert.Equal(new[] { "OPC Interface", "ProcessData Interface" }, session.RootNode.Children.Select(c => c.DisplayName));
+                Assert.Equal(new[] { "IO_OPC1", "IO_OPC2" }, session.Node("OPC Interface").Children.Select(c => c.DisplayName));
+                Assert.Equal(new[] { "AddServer", "About", "SetupCollaborative" }, ConsoleSession.Tags(session.RootNode));
+                Assert.True(session.RootNode.ActionsPaneItems.All(a => a.Enabled));
+                Assert.Same(session.RootNode, session.Window.SelectedNode);
+                // The root's own view holds WPF, which Mono lacks: the console shows the load error.
+                Assert.Contains("could not be loaded", session.Window.ResultTitle);
+
+                session.Window.ShutdownSnapIns();
+                Assert.Throws<InvalidOperationException>(() => CimioApi.IsCIMIOManagerRunning());
+            }
+        }
+
+        [Fact]
+        public void InitFailureShowsTheErrorNodeWithItsMessage()
+        {
+            using (ConsoleSession session = new ConsoleSession())
+            {
+                string file = Path.Combine(session.Root, "not-a-folder");
+                File.WriteAllText(file, "");
+                Environment.SetEnvironmentVariable("CIMIOROOT", file);
+                session.Start();
+
+                Assert.Equal("Cim-IO Interface Manager", session.RootNode.DisplayName);
+                Assert.Empty(session.RootNode.Children);
+                Assert.Equal((int)Icons.CimioServerError, session.RootNode.ImageIndex);
+                Assert.Equal("Cim-IO Interface Manager initialize error", session.Window.ResultTitle);
+                Assert.Contains(file, session.Window.ResultText);
+            }
+        }
+    }
+}
