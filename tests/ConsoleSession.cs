@@ -41,8 +41,10 @@ namespace CIMIOInterfaceManager.Tests
             get { return System.Net.Dns.GetHostName(); }
         }
 
+        /// <summary>Opens the console window and loads the snap-in, as the console program does.</summary>
         public void Start()
         {
+            Window.Show();
             SnapIn = new ManagerSnapIn();
             Window.AddSnapIn(SnapIn);
         }
