@@ -26,7 +26,10 @@ namespace CIMIOInterfaceManager.Tests
         {
             Directory.CreateDirectory(Root);
             Environment.SetEnvironmentVariable("CIMIOROOT", Root);
+            // The console program's UI thread posts work back through the WinForms context.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Dialogs.Expect();
+            Dialogs.CatchThreadExceptions();
         }
 
         public SnapIn SnapIn { get; private set; }
@@ -140,6 +143,28 @@ namespace CIMIOInterfaceManager.Tests
         private static Timer timer;
         private static Exception failure;
         private static DateTime deadline;
+        private static bool catching;
+
+        /// <summary>
+        /// Fails the test on an exception raised by a handler in a message loop, as the console
+        /// reports it, instead of letting Mono exit the loops. The one exception let through is
+        /// Mono's text box painting while another thread changes its text: the add wizard writes
+        /// its progress from its worker thread, which Windows marshals and Mono does not.
+        /// </summary>
+        public static void CatchThreadExceptions()
+        {
+            if (!catching)
+            {
+                catching = true;
+                Application.ThreadException += (sender, e) =>
+                {
+                    if (!e.Exception.StackTrace.Contains("System.Windows.Forms.Document.Draw"))
+                    {
+                        failure = failure ?? e.Exception;
+                    }
+                };
+            }
+        }
 
         /// <summary>The texts of the message boxes answered so far.</summary>
         public static readonly List<string> Messages = new List<string>();
@@ -203,10 +228,14 @@ namespace CIMIOInterfaceManager.Tests
             return field == null ? null : (string)field.GetValue(form);
         }
 
+        /// <summary>
+        /// Clicks a button once the current step has returned, so that a dialog the click opens
+        /// runs its own loop where the next step can answer it.
+        /// </summary>
         public static void Press(Control root, string text)
         {
             Button button = All<Button>(root).First(b => b.Text == text && b.Visible && b.Enabled);
-            button.PerformClick();
+            button.BeginInvoke(new MethodInvoker(button.PerformClick));
         }
 
         public static T Find<T>(Control root, string name) where T : Control
@@ -248,7 +277,7 @@ namespace CIMIOInterfaceManager.Tests
                 }
                 else if (DateTime.Now > deadline)
                 {
-                    throw new TimeoutException("Dialog step not done on " + top.Text);
+                    throw new TimeoutException("Dialog step not done on " + top.Text + "; buttons " + string.Join(", ", All<Button>(top).Where(b => b.Visible).Select(b => b.Text + (b.Enabled ? "" : " (disabled)"))));
                 }
             }
             catch (Exception ex)

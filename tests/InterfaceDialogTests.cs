@@ -94,7 +94,14 @@ namespace CIMIOInterfaceManager.Tests
                 {
                     File.WriteAllText(Path.Combine(session.Root, "io", "IO_OPC1", "IO_OPC1_1.dat"), "01234");
                     Dialogs.Press(form, "&Refresh");
+                    return true;
+                }, form =>
+                {
                     rows = Dialogs.All<ListView>(form).Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "=" + i.SubItems[2].Text).ToArray();
+                    if (rows.Length < 2)
+                    {
+                        return false;
+                    }
                     Dialogs.Press(form, "&Close");
                     return true;
                 });

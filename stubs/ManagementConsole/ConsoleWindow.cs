@@ -371,6 +371,11 @@ namespace Microsoft.ManagementConsole
         public static void Main()
         {
             Application.EnableVisualStyles();
+            // A snap-in's failure in a window message is reported and the console goes on.
+            Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                MessageBox.Show(e.Exception.ToString(), "Snap-in error");
+            };
             ConsoleWindow window = new ConsoleWindow();
             using (RegistryKey registered = Registry.CurrentUser.OpenSubKey(SnapInInstaller.RegistryPath))
             {
