@@ -282,5 +282,104 @@ namespace CIMIOInterfaceManager.Tests
                 Assert.Equal("Required libraries for Interface to CHIP haven't been installed\n", Dialogs.Messages[1]);
             }
         }
+
+        [Fact]
+        public void HistorianInterfaceIsCreatedButNotStartedWhileTheHistorianIsStopped()
+        {
+            using (ConsoleSession session = new ConsoleSession())
+            {
+                session.Write("machine.txt", "SetCimInstalled=true", "IP21Running=false");
+                session.Start();
+                string progress = null;
+                Dialogs.Expect(
+                    OnPage("wizardPageWelcome", form => { SelectType(form, "Interface to SETCIM_200"); Dialogs.Press(form, "Next >"); }),
+                    Next("wizardGeneralPage"),
+                    Next("wizardSummary"),
+                    When(form => Dialogs.All<Button>(form).Any(b => b.Text == "&Finish" && b.Enabled), form =>
+                    {
+                        progress = Dialogs.Find<TextBox>(form, "progressTextBox").Text;
+                        Dialogs.Press(form, "&Finish");
+                    }));
+                session.Run(session.RootNode, "AddServer");
+                Dialogs.AssertDone();
+
+                Assert.Contains("CIMIOSETCIM_200 will not be started", progress);
+                Assert.Equal((int)Image.Red, session.Node("IP.21 Interface", "CIMIOSETCIM_200").ImageIndex);
+                Assert.Contains("ServerStatus=Stopped", session.Read("interfaces/CIMIOSETCIM_200.txt"));
+            }
+        }
+
+        [Fact]
+        public void DmcPlusInterfaceGetsItsLogicalDeviceAndStartsAtBoot()
+        {
+            using (ConsoleSession session = new ConsoleSession())
+            {
+                session.Start();
+                string[] summary = null;
+                Dialogs.Expect(
+                    OnPage("wizardPageWelcome", form => { SelectType(form, "Interface to DMCPLUS"); Dialogs.Press(form, "Next >"); }),
+                    OnPage("wizardSummary", form =>
+                    {
+                        summary = Dialogs.Find<ListBox>(form, "actionsList").Items.Cast<string>().ToArray();
+                        Dialogs.Press(form, "Next >");
+                    }),
+                    Finish());
+                session.Run(session.RootNode, "AddServer");
+                Dialogs.AssertDone();
+
+                Assert.Equal("3. Add logical device IODMCP to interface name CIMIODMCP", summary.Last());
+                Assert.NotNull(session.Node("Aspen DMCplus Interface", "CIMIODMCP"));
+                Assert.Contains("IODMCP=" + ConsoleSession.Host + ",CIMIODMCP", session.Read("logicaldevices.txt"));
+                string stored = session.Read("interfaces/CIMIODMCP.txt");
+                Assert.Contains("StartAtBoot=True", stored);
+                Assert.Contains("EnableStoreForward=False", stored);
+            }
+        }
+
+        [Fact]
+        public void GeneralPageRefusesBadNamesAndBlankCredentials()
+        {
+            using (ConsoleSession session = new ConsoleSession())
+            {
+                session.AddInterface("IO_OPC9", "OPCDA", "Stopped");
+                session.Start();
+                Func<string, Func<Form, bool>> tryName = name => OnPage("wizardGeneralPage", form =>
+                {
+                    Dialogs.Find<TextBox>(form, "generalInterafceName").Text = name;
+                    Dialogs.Press(form, "Next >");
+                });
+                bool nextDisabledWithoutCredentials = false;
+                Dialogs.Expect(
+                    Next("wizardPageWelcome"),
+                    tryName(" "),
+                    Dialogs.Answer("OK"),
+                    tryName("IO OPC"),
+                    Dialogs.Answer("OK"),
+                    tryName("io_opc9"),
+                    Dialogs.Answer("OK"),
+                    OnPage("wizardGeneralPage", form =>
+                    {
+                        Dialogs.Find<TextBox>(form, "generalInterafceName").Text = "IO_OPC2";
+                        Dialogs.Find<CheckBox>(form, "checkBoxEnableCredentialEntry").Checked = true;
+                        nextDisabledWithoutCredentials = !Dialogs.All<Button>(form).Single(b => b.Text == "Next >").Enabled;
+                        Dialogs.Find<TextBox>(form, "generalCimioUsername").Text = "  ";
+                        Dialogs.Find<TextBox>(form, "generalCimioPassword").Text = " ";
+                        Dialogs.Press(form, "Next >");
+                    }),
+                    Dialogs.Answer("OK"),
+                    Cancel());
+                session.Run(session.RootNode, "AddServer");
+                Dialogs.AssertDone();
+
+                Assert.Equal(new[]
+                {
+                    "Interface name can't be blank.\n",
+                    "Interface name should not include blanks.\n",
+                    "There is already a interface named io_opc9.\n",
+                    "Username can't be blank.\nPassword can't be blank.\n"
+                }, Dialogs.Messages);
+                Assert.True(nextDisabledWithoutCredentials);
+            }
+        }
     }
 }
