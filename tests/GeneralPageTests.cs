@@ -10,10 +10,10 @@ namespace CIMIOInterfaceManager.Tests
     {
         internal const string Opc = "OpcServer=Sample.Server.1";
 
-        /// <summary>Selects the interface node and returns the property view it shows.</summary>
-        internal static Control View(ConsoleSession session, string group, string name)
+        /// <summary>Selects the node and returns the form view it shows.</summary>
+        internal static Control View(ConsoleSession session, params string[] path)
         {
-            session.Window.SelectNode(session.Node(group, name));
+            session.Window.SelectNode(session.Node(path));
             Assert.Null(session.Window.ResultText);
             return session.Window.ResultControl;
         }
