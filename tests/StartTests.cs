@@ -51,5 +51,19 @@ namespace CIMIOInterfaceManager.Tests
                 Assert.Contains(file, session.Window.ResultText);
             }
         }
+
+        [Fact]
+        public void AboutShowsTheSnapInsNameDescriptionAndVersion()
+        {
+            using (ConsoleSession session = new ConsoleSession())
+            {
+                session.Start();
+                Dialogs.Expect(Dialogs.Answer("OK"));
+                session.Run(session.RootNode, "About");
+                Dialogs.AssertDone();
+
+                Assert.Equal("Cim-IO Interface Manager Snap In\r\nCim-IO Interface Manager\r\nVersion " + typeof(ManagerSnapIn).Assembly.GetName().Version, Dialogs.Messages.Single());
+            }
+        }
     }
 }

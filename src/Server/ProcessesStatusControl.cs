@@ -129,6 +129,7 @@ namespace BelneLia.CIMIO.Management.Server
             this.Name = "ProcessesStatusControl";
             this.Size = new System.Drawing.Size(640, 130);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }
