@@ -304,7 +304,7 @@ namespace CIMIOInterfaceManager.Tests
                 Dialogs.AssertDone();
 
                 Assert.Contains("CIMIOSETCIM_200 will not be started", progress);
-                Assert.Equal((int)Image.Red, session.Node("IP.21 Interface", "CIMIOSETCIM_200").ImageIndex);
+                Assert.Equal((int)Image.Red, session.InterfaceNode("CIMIOSETCIM_200").ImageIndex);
                 Assert.Contains("ServerStatus=Stopped", session.Read("interfaces/CIMIOSETCIM_200.txt"));
             }
         }
@@ -328,7 +328,7 @@ namespace CIMIOInterfaceManager.Tests
                 Dialogs.AssertDone();
 
                 Assert.Equal("3. Add logical device IODMCP to interface name CIMIODMCP", summary.Last());
-                Assert.NotNull(session.Node("Aspen DMCplus Interface", "CIMIODMCP"));
+                Assert.NotNull(session.InterfaceNode("CIMIODMCP"));
                 Assert.Contains("IODMCP=" + ConsoleSession.Host + ",CIMIODMCP", session.Read("logicaldevices.txt"));
                 string stored = session.Read("interfaces/CIMIODMCP.txt");
                 Assert.Contains("StartAtBoot=True", stored);

@@ -94,6 +94,12 @@ namespace CIMIOInterfaceManager.Tests
             return node;
         }
 
+        /// <summary>The node of an interface, in whichever group it stands.</summary>
+        public ScopeNode InterfaceNode(string name)
+        {
+            return RootNode.Children.SelectMany(group => group.Children).FirstOrDefault(node => node.DisplayName == name);
+        }
+
         public static Action ActionOf(ScopeNode node, string tag)
         {
             return node.ActionsPaneItems.FirstOrDefault(a => (string)a.Tag == tag);

@@ -176,7 +176,8 @@ namespace CIMIOInterfaceManager.Tests
                 session.Write("machine.txt", "SetCimInstalled=true");
                 session.AddInterface("CIMIOSETCIM_200", "SETCIM_200", "Stopped", "SetcimTimeout=40", "SetcimGroup=201");
                 session.Start();
-                Control view = View(session, "IP.21 Interface", "CIMIOSETCIM_200");
+                session.Window.SelectNode(session.InterfaceNode("CIMIOSETCIM_200"));
+                Control view = session.Window.ResultControl;
                 Assert.Equal("40", Field<TextBox>(view, "setcimTimout").Text);
 
                 Field<TextBox>(view, "setcimTimout").Text = "5";

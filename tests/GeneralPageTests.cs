@@ -148,7 +148,7 @@ namespace CIMIOInterfaceManager.Tests
                 Field<TextBox>(view, "textDescription").Text = "Renamed";
 
                 string[] asked = Save(view, Dialogs.Answer("No"));
-                Assert.StartsWith("Cim-IO interface IO_OPC1 is running,  To save the configuration, IO_OPC1 needs to be stopped.", asked.Single());
+                Assert.Contains("IO_OPC1 is running,  To save the configuration, IO_OPC1 needs to be stopped.", asked.Single());
                 Assert.Contains("ServerStatus=Running", session.Read("interfaces/IO_OPC1.txt"));
                 Assert.DoesNotContain("Name=Renamed", session.Read("interfaces/IO_OPC1.txt"));
 

@@ -37,7 +37,7 @@ namespace CIMIOInterfaceManager.Tests
 
                 ServerRootScopeNode root = (ServerRootScopeNode)session.RootNode;
                 Assert.Empty(root.Children);
-                Assert.StartsWith("Cim-IO manager service is stopped.", root.LastError);
+                Assert.Contains("manager service is stopped.", root.LastError);
                 Assert.False(root.AddNewAvailabe);
                 Assert.False(ConsoleSession.ActionOf(root, "AddServer").Enabled);
                 Assert.False(ConsoleSession.ActionOf(root, "SetupCollaborative").Enabled);

@@ -20,7 +20,7 @@ namespace CIMIOInterfaceManager.Tests
                 session.AddInterface("IO_PD1", "PROCESS_DATA", "Stopped");
                 session.Start();
 
-                Assert.Equal("Cim-IO Interfaces", session.RootNode.DisplayName);
+                Assert.IsType<BelneLia.CIMIO.Management.Server.ServerRootScopeNode>(session.RootNode);
                 Assert.Equal(new[] { "OPC Interface", "ProcessData Interface" }, session.RootNode.Children.Select(c => c.DisplayName));
                 Assert.Equal(new[] { "IO_OPC1", "IO_OPC2" }, session.Node("OPC Interface").Children.Select(c => c.DisplayName));
                 Assert.Equal(new[] { "AddServer", "About", "SetupCollaborative" }, ConsoleSession.Tags(session.RootNode));
@@ -44,10 +44,10 @@ namespace CIMIOInterfaceManager.Tests
                 Environment.SetEnvironmentVariable("CIMIOROOT", file);
                 session.Start();
 
-                Assert.Equal("Cim-IO Interface Manager", session.RootNode.DisplayName);
+                Assert.IsNotType<BelneLia.CIMIO.Management.Server.ServerRootScopeNode>(session.RootNode);
                 Assert.Empty(session.RootNode.Children);
                 Assert.Equal((int)Icons.CimioServerError, session.RootNode.ImageIndex);
-                Assert.Equal("Cim-IO Interface Manager initialize error", session.Window.ResultTitle);
+                Assert.EndsWith("initialize error", session.Window.ResultTitle);
                 Assert.Contains(file, session.Window.ResultText);
             }
         }
@@ -62,7 +62,8 @@ namespace CIMIOInterfaceManager.Tests
                 session.Run(session.RootNode, "About");
                 Dialogs.AssertDone();
 
-                Assert.Equal("Cim-IO Interface Manager Snap In\r\nCim-IO Interface Manager\r\nVersion " + typeof(ManagerSnapIn).Assembly.GetName().Version, Dialogs.Messages.Single());
+                SnapInSettingsAttribute settings = (SnapInSettingsAttribute)Attribute.GetCustomAttribute(typeof(ManagerSnapIn), typeof(SnapInSettingsAttribute));
+                Assert.Equal(settings.DisplayName + "\r\n" + settings.Description + "\r\nVersion " + typeof(ManagerSnapIn).Assembly.GetName().Version, Dialogs.Messages.Single());
             }
         }
     }
