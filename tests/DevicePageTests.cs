@@ -57,6 +57,27 @@ namespace CIMIOInterfaceManager.Tests
         }
 
         [Fact]
+        public void OpcDaFailoverIsSwitchedOnAndOff()
+        {
+            using (ConsoleSession session = new ConsoleSession())
+            {
+                session.AddInterface("IO_OPC1", "OPCDA", "Stopped", GeneralPageTests.Opc);
+                session.Start();
+                foreach (bool failover in new[] { true, false })
+                {
+                    Control view = View(session, "OPC Interface", "IO_OPC1");
+                    Assert.Equal(!failover, Field<CheckBox>(view, "checkBoxEnableOPCDAFailover").Checked);
+                    Field<CheckBox>(view, "checkBoxEnableOPCDAFailover").Checked = failover;
+                    Field<TextBox>(view, "OPCDAAlternateNode").Text = "standby";
+                    Save(view);
+                    Assert.Contains("RedundantOpcServerNode=" + (failover ? "standby" : "") + "\n", session.Read("interfaces/IO_OPC1.txt"));
+                    session.Window.SelectNode(session.Node("OPC Interface"));
+                }
+                Assert.False(Field<CheckBox>(View(session, "OPC Interface", "IO_OPC1"), "checkBoxEnableOPCDAFailover").Checked);
+            }
+        }
+
+        [Fact]
         public void OpcUaPage()
         {
             using (ConsoleSession session = new ConsoleSession())

@@ -283,7 +283,7 @@ namespace BelneLia.CIMIO.Management.Server
                             CimioApi.StopServer(opcServer);
                         }
 
-                        opcServer.RedundantOpcServerNode = OPCDAAlternateNode.Text;
+                        opcServer.RedundantOpcServerNode = checkBoxEnableOPCDAFailover.Checked ? OPCDAAlternateNode.Text : "";
 
                         opcServer.ReadOnly = OPCDAReadOnly.Checked;
                         opcServer.OpcServerNode = OPCDAServerNode.Text;
