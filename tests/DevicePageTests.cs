@@ -170,10 +170,12 @@ namespace CIMIOInterfaceManager.Tests
         {
             using (ConsoleSession session = new ConsoleSession())
             {
-                session.AddInterface("IO_CHIP1", "FOXCHIP", "Stopped", "UserID=7", "Timeout=30");
+                session.AddInterface("IO_CHIP1", "FOXCHIP", "Stopped", "UserID=7", "Timeout=30", "IOTagDelimiter=#", "DebugLevel=4");
                 session.Start();
                 Control view = View(session, "FCH Interface", "IO_CHIP1");
                 Assert.Equal("7", Field<TextBox>(view, "fchUserID").Text);
+                Assert.Equal("#", Field<TextBox>(view, "fchTagDelimiter").Text);
+                Assert.Equal("4", Field<TextBox>(view, "fchDebugLevel").Text);
 
                 Field<TextBox>(view, "fchTimeout").Text = "5";
                 Field<TextBox>(view, "fchUserID").Text = "-1";
@@ -182,10 +184,19 @@ namespace CIMIOInterfaceManager.Tests
                 Field<TextBox>(view, "fchTimeout").Text = "120";
                 Field<TextBox>(view, "fchUserID").Text = "8";
                 Field<CheckBox>(view, "fchFolkDIOPS").Checked = true;
+                Field<TextBox>(view, "fchTagDelimiter").Text = "/";
+                Field<TextBox>(view, "fchDebugLevel").Text = "3";
                 Save(view);
                 string stored = session.Read("interfaces/IO_CHIP1.txt");
                 Assert.Contains("Timeout=120", stored);
                 Assert.Contains("ForkDIOPs=True", stored);
+                Assert.Contains("IOTagDelimiter=/", stored);
+                Assert.Contains("DebugLevel=3", stored);
+
+                session.Window.SelectNode(session.Node("FCH Interface"));
+                view = View(session, "FCH Interface", "IO_CHIP1");
+                Assert.Equal("/", Field<TextBox>(view, "fchTagDelimiter").Text);
+                Assert.Equal("3", Field<TextBox>(view, "fchDebugLevel").Text);
             }
         }
 

@@ -68,6 +68,8 @@ namespace BelneLia.CIMIO.Management.Server
                     // Modify the Server configuration based on the settings in the "CHIP" Tab
                     CHIP.OutputToConsole = fchOutputToConsole.Checked;
                     CHIP.ForkDIOPs = fchFolkDIOPS.Checked;
+                    CHIP.IOTagDelimiter = fchTagDelimiter.Text;
+                    CHIP.DebugLevel = Convert.ToInt32(fchDebugLevel.Text);
 
                     // All fields are assigned before this single write, so the server receives the
                     // whole set of changes at once.
@@ -133,6 +135,8 @@ namespace BelneLia.CIMIO.Management.Server
 
             fchOutputToConsole.Checked = CHIP.OutputToConsole;
             fchFolkDIOPS.Checked = CHIP.ForkDIOPs;
+            fchTagDelimiter.Text = CHIP.IOTagDelimiter;
+            fchDebugLevel.Text = Convert.ToString(CHIP.DebugLevel);
         }
         #endregion
 
