@@ -689,6 +689,7 @@ namespace BelneLia.CIMIO.Management.Server
                 diagnosticConfig.ReloadInterval = Convert.ToInt32(diagReloadInterval.Text);
                 diagnosticConfig.ThreadLockTimeout = Convert.ToInt32(diagThreadLock.Text);
                 diagnosticConfig.LogFileLockTimeout = Convert.ToInt32(diagLockLogfile.Text);
+                diagnosticConfig.DefaultLog = diagDefaultLog.Text;
                 diagnosticConfig.LogEntrys = GetLogEntrys();
                 diagnosticConfig.SaveConfiguration(CIMIOEnvironment.CIMIOETC + "CIMIO_DIAG.CFG");
                 diagSaveSettings.Enabled = false;
