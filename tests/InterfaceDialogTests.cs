@@ -140,5 +140,34 @@ namespace CIMIOInterfaceManager.Tests
                 Assert.Contains("ST_Timeout=30", session.Read("interfaces/IO_OPC1.txt"));
             }
         }
+
+        [Fact]
+        public void ChangeProcessConfigurationKeepsTheWatchdog()
+        {
+            using (ConsoleSession session = new ConsoleSession())
+            {
+                session.AddInterface("IO_OPC2", "OPCDA", "Stopped", "OpcServer=Sample.Server.1",
+                    "Process=DLGP process|IO_OPC2|opc.exe|IO_OPC2 -wdtag WD2 -wdtime 9|IODRIVER|Disconnected");
+                session.Start();
+                ScopeNode node = session.Node("OPC Interface", "IO_OPC2");
+                session.Window.SelectNode(node);
+                Dialogs.All<ListView>(session.Window.ResultControl).First(l => l.Parent is ProcessesStatusControl).Items[0].Selected = true;
+                Dialogs.Expect(form => { Dialogs.Press(form, "&OK"); return true; });
+                Assert.True(session.Window.RunAction(session.Window.CurrentView.SelectionData.ActionsPaneItems.Single()));
+                Dialogs.AssertDone();
+                Assert.Contains("|IO_OPC2 -wdtag WD2 -wdtime 9|IODRIVER|", session.Read("interfaces/IO_OPC2.txt"));
+
+                string[] shown = null;
+                Dialogs.Expect(form =>
+                {
+                    shown = new[] { Dialogs.Find<TextBox>(form, "wdTag").Text, Dialogs.Find<TextBox>(form, "wdMaxTime").Text };
+                    Dialogs.Press(form, "&Cancel");
+                    return true;
+                });
+                session.Run(node, "WatchdogConfig");
+                Dialogs.AssertDone();
+                Assert.Equal(new[] { "WD2", "9" }, shown);
+            }
+        }
     }
 }

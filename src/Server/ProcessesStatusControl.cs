@@ -78,7 +78,10 @@ namespace BelneLia.CIMIO.Management.Server
             {
                 try
                 {
-                    CimioApi.SetServerConfiguration(form.GetModifiedServer());
+                    CimioServer server = form.GetModifiedServer();
+                    // The form rebuilds the argument line: the watchdog is put back, as the property pages do.
+                    CimioApi.UpdateOpcDaWatchdogArguments(server, server.WdTag, server.WdMaxTime);
+                    CimioApi.SetServerConfiguration(server);
                 }
                 catch (Exception ex)
                 {
