@@ -150,7 +150,7 @@ namespace BelneLia.CIMIO.Management.Server
                 Int32 val = Convert.ToInt32(rniDDSRate.Text);
                 if ((val > 4) || (val < 0))
                 {
-                    modifications.Add("DDS Rate should between 0 and 5");
+                    modifications.Add("DDS Rate should between 0 and 4");
                 }
             }
             catch (Exception)
@@ -163,7 +163,7 @@ namespace BelneLia.CIMIO.Management.Server
                 Int32 val = Convert.ToInt32(rniMaxDDSTime.Text);
                 if ((val < 1) || (val > 120))
                 {
-                    modifications.Add("Max DDS time should between 0 and 120");
+                    modifications.Add("Max DDS time should between 1 and 120");
                 }
             }
             catch (Exception)
