@@ -82,5 +82,32 @@ namespace CIMIOInterfaceManager.Tests
                 Assert.Contains("CollaborativeChange=NoChange", session.Read("manager.txt"));
             }
         }
+
+        [Fact]
+        public void CancelAfterBackStopsTheQueuePoll()
+        {
+            using (ConsoleSession session = new ConsoleSession())
+            {
+                session.AddInterface("IO_OPC1", "OPCDA", "Running");
+                session.Write("manager.txt", "CollaborativeChange=COLLABORATIVE_STATUS_CHG_RESUMED_FWD", "SourceForwardStatus=SourceStatusPending");
+                session.Start();
+
+                Dialogs.Expect(
+                    AddInterfaceWizardTests.OnPage("wizardPageCollabUpdated", form => Dialogs.Press(form, "Next >")),
+                    AddInterfaceWizardTests.OnPage("wizardOpc", form => Dialogs.Press(form, "< Back")),
+                    AddInterfaceWizardTests.OnPage("wizardPageCollabUpdated", form => Dialogs.Press(form, "Cancel")));
+                session.Run(session.RootNode, "SetupCollaborative");
+                Dialogs.AssertDone();
+
+                // A poll still running would report the stopped manager within its 5 s interval.
+                session.Write("manager.txt", "Running=false");
+                Dialogs.Expect();
+                for (DateTime end = DateTime.Now.AddSeconds(6); DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                {
+                    Application.DoEvents();
+                }
+                Dialogs.AssertDone();
+            }
+        }
     }
 }

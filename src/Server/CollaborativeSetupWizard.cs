@@ -185,9 +185,10 @@ namespace BelneLia.CIMIO.Management.Server
 
         private void Wizard_Cancel(object sender, System.EventArgs e)
         {
-            if (this.m_currentPage == m_wizardPage2StoreQueueStatus)
+            if (m_queuestatusQueryThread != null && m_queuestatusQueryThread.IsAlive)
             {
-                //Cancel status thread before exit to avoid access violation. 
+                // Cancel a status thread that still polls, whatever the page (Back leaves it
+                // running), before exit to avoid access violation.
                 m_isCancelQueryThread = true;
                 // Wait at most m_waitTimeout (5000 ms) for the status thread to see the cancel
                 // flag and signal completion; if it is still inside a service call after that, the
