@@ -1046,8 +1046,8 @@ namespace BelneLia.CIMIO.Management.Server
                     // For DMCPLUS the logical device is created before the server itself.
                     if (currentType == CimioServerType.DMCPLUS)
                     {
-                        this.progressMainStatus.Text = "Creating logical device IODMPC for service " + generalInterafceName.Text;
-                        progressTextBox.Text += "Creating logical device IODMPC for service " + generalInterafceName.Text + "...\r\n";
+                        this.progressMainStatus.Text = "Creating logical device IODMCP for service " + generalInterafceName.Text;
+                        progressTextBox.Text += "Creating logical device IODMCP for service " + generalInterafceName.Text + "...\r\n";
 
                         LogicalDevice device = new LogicalDevice();
                         device.Name = "IODMCP";
@@ -1059,8 +1059,8 @@ namespace BelneLia.CIMIO.Management.Server
                         CimioApi.RemoveLogicalDevice(device);
                         CimioApi.AddLogicalDevice(device);
 
-                        this.progressMainStatus.Text = "Logical device IODMPC created";
-                        progressTextBox.Text += "Logical device IODMPC created...\r\n";
+                        this.progressMainStatus.Text = "Logical device IODMCP created";
+                        progressTextBox.Text += "Logical device IODMCP created...\r\n";
                         // DMCPLUS always starts at boot, whatever cbStartAtBoot holds. That
                         // checkbox sits on the page this type never shows.
                         server.StartAtBoot = true;
@@ -1092,7 +1092,7 @@ namespace BelneLia.CIMIO.Management.Server
                     progressTextBox.Text += "Error message : The necessary DLGP executable could not be found under CIM-IO\\io folders\r\n";
                     progressTextBox.Text += "Created:\r\n";
                     progressTextBox.Text += "         1. the CIMIODMC.csd file with the executable default location in this system\r\n";
-                    progressTextBox.Text += "         2. logical device name IODMPC\r\n";
+                    progressTextBox.Text += "         2. logical device name IODMCP\r\n";
                     progressTextBox.Text += "Please refresh the screen after coming back to the main menu\r\n";
                 }
                 // set so that user may go back and cancel
@@ -1132,8 +1132,8 @@ namespace BelneLia.CIMIO.Management.Server
                 // failure is reported.
                 if (currentType == CimioServerType.DMCPLUS)
                 {
-                    this.progressMainStatus.Text = "Creating logical device IODMPC for service " + generalInterafceName.Text;
-                    progressTextBox.Text += "Creating logical device IODMPC for service" + generalInterafceName.Text + "...\r\n";
+                    this.progressMainStatus.Text = "Creating logical device IODMCP for service " + generalInterafceName.Text;
+                    progressTextBox.Text += "Creating logical device IODMCP for service " + generalInterafceName.Text + "...\r\n";
 
                     LogicalDevice device = new LogicalDevice();
                     device.Name = "IODMCP";
@@ -1142,8 +1142,8 @@ namespace BelneLia.CIMIO.Management.Server
 
                     CimioApi.AddLogicalDevice(device);
 
-                    this.progressMainStatus.Text = "Logical device IODMPC created";
-                    progressTextBox.Text += "Logical device IODMPC created...\r\n";
+                    this.progressMainStatus.Text = "Logical device IODMCP created";
+                    progressTextBox.Text += "Logical device IODMCP created...\r\n";
                 }
                 this.progressMainStatus.Text = "Cim-IO Interface successfully created, but failed to startup";
                 progressTextBox.Text += "Failed start interface " + generalInterafceName.Text + " " + ex.Message;
