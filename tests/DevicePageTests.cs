@@ -53,6 +53,9 @@ namespace CIMIOInterfaceManager.Tests
                 Assert.Contains("RedundantOpcServerNode=standby", stored);
                 Assert.Contains("OpcHDAServer=Hist.Server.2", stored);
                 Assert.Contains("HistoryRecoveryInterval=45", stored);
+
+                Field<TextBox>(view, "opcdaserver").Text = "Sample.Server.1";
+                Assert.Equal("The interface IO_OPC1 does not exist.", SaveRemoved(session, view, "IO_OPC1"));
             }
         }
 
@@ -107,6 +110,9 @@ namespace CIMIOInterfaceManager.Tests
                 Assert.Contains("OpcUaSecurityPolicy=Basic256", stored);
                 Assert.Contains("OpcUaPassword=", stored);
                 Assert.DoesNotContain("OpcUaPassword=secret", stored);
+
+                Field<TextBox>(view, "opcuaTimeout").Text = "100";
+                Assert.Equal("The interface IO_UA1 does not exist.", SaveRemoved(session, view, "IO_UA1"));
             }
         }
 
@@ -134,6 +140,9 @@ namespace CIMIOInterfaceManager.Tests
                 Assert.Contains("RNITimeout=90", stored);
                 Assert.Contains("RNIUpdate1=10", stored);
                 Assert.Contains("DebugLevel=LEVEL_5", stored);
+
+                Field<TextBox>(view, "rniTimeout").Text = "100";
+                Assert.Equal("The interface IO_RNI1 does not exist.", SaveRemoved(session, view, "IO_RNI1"));
             }
         }
 
@@ -162,6 +171,9 @@ namespace CIMIOInterfaceManager.Tests
                 Assert.Contains("WaitBetweenPolls=500", stored);
                 Assert.Contains("DebugLevel=ALL", stored);
                 Assert.Contains("StationControl=True", stored);
+
+                Field<TextBox>(view, "semAPIWaitBetweenPolls").Text = "600";
+                Assert.Equal("The interface IO_FIC1 does not exist.", SaveRemoved(session, view, "IO_FIC1"));
             }
         }
 
@@ -197,6 +209,12 @@ namespace CIMIOInterfaceManager.Tests
                 view = View(session, "FCH Interface", "IO_CHIP1");
                 Assert.Equal("/", Field<TextBox>(view, "fchTagDelimiter").Text);
                 Assert.Equal("3", Field<TextBox>(view, "fchDebugLevel").Text);
+
+                // A debug level that is not a number is reported, and nothing of the page is saved.
+                Field<TextBox>(view, "fchTimeout").Text = "200";
+                Field<TextBox>(view, "fchDebugLevel").Text = "x";
+                Assert.Single(Save(view, Dialogs.Answer("OK")));
+                Assert.Contains("Timeout=120", session.Read("interfaces/IO_CHIP1.txt"));
             }
         }
 
@@ -222,6 +240,9 @@ namespace CIMIOInterfaceManager.Tests
                 string stored = session.Read("interfaces/CIMIOSETCIM_200.txt");
                 Assert.Contains("SetcimTimeout=600", stored);
                 Assert.Contains("SetcimGroup=12", stored);
+
+                Field<TextBox>(view, "setcimTimout").Text = "700";
+                Assert.Equal("The interface CIMIOSETCIM_200 does not exist.", SaveRemoved(session, view, "CIMIOSETCIM_200"));
             }
         }
 
@@ -245,6 +266,9 @@ namespace CIMIOInterfaceManager.Tests
                 string stored = session.Read("interfaces/CIMIOODX.txt");
                 Assert.Contains("PeerName=odx2", stored);
                 Assert.Contains("PeerPort=5001", stored);
+
+                Field<TextBox>(view, "peerName").Text = "odx3";
+                Assert.Equal("The interface CIMIOODX does not exist.", SaveRemoved(session, view, "CIMIOODX"));
             }
         }
 
@@ -282,12 +306,17 @@ namespace CIMIOInterfaceManager.Tests
 
                 Field<Button>(view, "pdDiscover").PerformClick();
                 Assert.Equal(new[] { "PlantData", "LabData" }, Rows(sources, 0));
+                Field<TextBox>(view, "txtpdServer").Text = "LabData";
+                Assert.Equal("No ADSA Process Data Source service selected\n", Save(view, Dialogs.Answer("OK")).Single());
                 sources.Items[1].Selected = true;
                 Save(view);
                 string stored = session.Read("interfaces/IO_PD1.txt");
                 Assert.Contains("PDServer=LabData", stored);
                 Assert.Contains("PDType=Lims", stored);
                 Assert.Contains("PDProperty=Sample", stored);
+
+                Field<TextBox>(view, "txtpdServer").Text = "PlantData";
+                Assert.Equal("The interface IO_PD1 does not exist.", SaveRemoved(session, view, "IO_PD1"));
             }
         }
     }

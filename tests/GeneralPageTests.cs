@@ -34,6 +34,16 @@ namespace CIMIOInterfaceManager.Tests
             return Dialogs.Messages.ToArray();
         }
 
+        /// <summary>
+        /// Removes the interface behind the open view, then saves it; returns the message of the
+        /// device page, which comes after the general page's.
+        /// </summary>
+        internal static string SaveRemoved(ConsoleSession session, Control view, string name)
+        {
+            File.Delete(Path.Combine(session.Root, "interfaces", name + ".txt"));
+            return Save(view, Dialogs.Answer("OK"), Dialogs.Answer("OK"), Dialogs.Answer("OK"))[1];
+        }
+
         [Fact]
         public void CredentialsStartAtBootAndHealthCheckAreSavedAndReadBack()
         {
@@ -71,7 +81,7 @@ namespace CIMIOInterfaceManager.Tests
         {
             using (ConsoleSession session = new ConsoleSession())
             {
-                session.AddInterface("IO_OPC1", "OPCDA", "Stopped", Opc, "EnableStoreForward=True",
+                session.AddInterface("IO_OPC1", "OPCDA", "Starting", Opc, "EnableStoreForward=True",
                     "Process=DLGP process|IO_OPC1|opc.exe|IO_OPC1|IODRIVER|Disconnected",
                     "Process=Store process|IO_OPC1|store.exe|IO_OPC1 -MaxTimeInQueue 48 -MaxQueueFileSize 400|STORE|Disconnected",
                     "Process=Forward process|IO_OPC1|fwd.exe|IO_OPC1|FORWARD|Disconnected");
@@ -88,6 +98,8 @@ namespace CIMIOInterfaceManager.Tests
                 Field<TextBox>(view, "maxTimeInQueue").Text = "72";
                 Field<TextBox>(view, "maxQueueFileSize").Text = "410";
                 Assert.Equal("Max file size for Queue must be a multiple of 40 MB and no more than 40000 MB.", Save(view, Dialogs.Answer("OK")).Single());
+                // A refused save leaves the starting interface as it was.
+                Assert.Contains("ServerStatus=Starting", session.Read("interfaces/IO_OPC1.txt"));
                 // A refused save leaves the page reloaded from the stored settings.
                 Assert.Equal("48", Field<TextBox>(view, "maxTimeInQueue").Text);
                 Field<TextBox>(view, "maxTimeInQueue").Text = "72";

@@ -36,8 +36,7 @@ namespace BelneLia.CIMIO.Management.Server
         private static int m_managertimeout = -1;
         private static int m_healthcheckperiod = -1;
         /// <summary>
-        /// Failures are swallowed both ways. A failed read shows as false, and a failed write
-        /// leaves the checkbox showing a state that was not stored.
+        /// A failed read shows as false; a failed write is reported.
         /// </summary>
         public bool StartAuto
         {
@@ -60,9 +59,9 @@ namespace BelneLia.CIMIO.Management.Server
                 {
                     CimioApi.SetCIMAutoStartStatus(value);
                 }
-                catch
+                catch (Exception er)
                 {
-
+                    System.Windows.Forms.MessageBox.Show(er.Message, "Error");
                 }
                 
 

@@ -246,9 +246,13 @@ namespace BelneLia.CIMIO.Management.Server
             try
             {
                 // Checked even while the box is disabled. Convert.ToInt32 throws on empty text,
-                // non-digits or values beyond Int32. It allows surrounding spaces and a sign, so "
-                // 15 " and "-5" both pass, and " 15 " is saved as "15".
+                // non-digits or values beyond Int32. It allows surrounding spaces, so " 15 " is
+                // saved as "15"; a negative interval is refused.
                 recoveryInterval = System.Convert.ToInt32(historyRecoveryTextBox.Text);
+                if (recoveryInterval < 0)
+                {
+                    erros.Add("History recovery interval is invalid");
+                }
             }
             catch (Exception)
             {
@@ -304,8 +308,10 @@ namespace BelneLia.CIMIO.Management.Server
                         UpdateData();
                         page.Dirty = false;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "Error");
+                        result = false;
                     }
                 }
                 else

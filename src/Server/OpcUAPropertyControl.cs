@@ -181,8 +181,10 @@ namespace BelneLia.CIMIO.Management.Server
 
                     page.Dirty = false;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Error");
+                    ret = false;
                 }
             }
             else
@@ -241,9 +243,10 @@ namespace BelneLia.CIMIO.Management.Server
 
             opcUaHistoryRecoveryInterval.Text = Convert.ToString(srv.OpcUaHistoryRecoveryInterval);
 
-            // Checking a radio button runs its CheckedChanged handler, which is the only place
-            // m_discoveryType changes. The node is stored before the button is checked so that the
-            // handler puts that node into the text box.
+            // The stored type is taken before its radio button is checked, so the button's
+            // CheckedChanged handler sees no change and loading does not mark the page dirty. The
+            // node is stored under its type for later switches between the buttons.
+            m_discoveryType = srv.OpcUaDiscovery;
             switch (srv.OpcUaDiscovery)
             {
                 case OpcUaDiscoveryType.Server:

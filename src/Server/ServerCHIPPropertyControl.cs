@@ -84,8 +84,10 @@ namespace BelneLia.CIMIO.Management.Server
                     // Clear "Dirty" bit.
                     page.Dirty = false;
                }
-                catch (Exception)
+                catch (Exception ex)
                {
+                    System.Windows.Forms.MessageBox.Show(ex.Message, "Error");
+                    return (false);
                }
             }
             else
@@ -100,6 +102,7 @@ namespace BelneLia.CIMIO.Management.Server
                     Message += "\n";
                 }
                 System.Windows.Forms.MessageBox.Show(Message, "Error");
+                return (false);
             }
 
             return (true);
@@ -171,8 +174,7 @@ namespace BelneLia.CIMIO.Management.Server
             try
             {
                 int value = Convert.ToInt32(fchListsNumber.Text);
-                // Zero passes this check; only negative values are reported.
-                if (value < 0)
+                if (value <= 0)
                 {
                     Messages.Add("Number of lists should bigger than 0");
                 }

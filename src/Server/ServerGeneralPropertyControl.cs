@@ -184,13 +184,6 @@ namespace BelneLia.CIMIO.Management.Server
                 _server.InitFromBaseObject(server);
                 CimioApi.GetServerConfiguration(server);
 
-                // The service is stopped before any input is checked, and the early returns below
-                // do not restart it.
-                if (server.ServerStatus == CimioServerStatus.Running || server.ServerStatus == CimioServerStatus.Starting)
-                {
-                    CimioApi.StopServer(server);
-                }
-                 
                 server.Username = this.textUsername.Text;
 
                 if (server.Password != this.textPassword.Text)
@@ -329,6 +322,12 @@ namespace BelneLia.CIMIO.Management.Server
                 {
                     server.Name = " ";
                 }
+                // The service is stopped only once every input has passed, so a refused value
+                // leaves it running.
+                if (server.ServerStatus == CimioServerStatus.Running || server.ServerStatus == CimioServerStatus.Starting)
+                {
+                    CimioApi.StopServer(server);
+                }
                 // Watchdog arguments are folded into server just before it is written.
                 UpdateWatchDogData();
                 CimioApi.SetServerConfiguration(server);
@@ -338,6 +337,7 @@ namespace BelneLia.CIMIO.Management.Server
                 UpdateData();
                 // Cleared after UpdateData because refilling the controls sets it again.
                 page.Dirty = false;
+                retValue = true;
             }
             catch (Exception ex)
             {

@@ -45,9 +45,10 @@ namespace BelneLia.CIMIO.Management.Server
                     this.page.Dirty = false;
 
                 }
-                catch(Exception)
+                catch(Exception ex)
                 {
-
+                    System.Windows.Forms.MessageBox.Show(ex.Message, "Error");
+                    return false;
                 }
             }
             else
@@ -59,6 +60,7 @@ namespace BelneLia.CIMIO.Management.Server
                     message += "\n";
                 }
                 System.Windows.Forms.MessageBox.Show(message, "Error");
+                return false;
             }
             return true;
         }

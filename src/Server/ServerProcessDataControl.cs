@@ -98,6 +98,9 @@ namespace BelneLia.CIMIO.Management.Server
             string PDServer = this.txtpdServer.Text.Trim();
             if (PDServer.Length == 0)
                 errorMsgs.Add("No process data server specified");
+            // Apply reads the type and property from the selected row.
+            if (this.pdServerList.SelectedItems.Count == 0)
+                errorMsgs.Add("No ADSA Process Data Source service selected");
             return errorMsgs;
         }
 
@@ -132,8 +135,10 @@ namespace BelneLia.CIMIO.Management.Server
                         UpdateData();
                         page.Dirty = false;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "Error");
+                        applied = false;
                     }
                 }
                 else

@@ -49,7 +49,7 @@ namespace BelneLia.CIMIO.Management.Server
                     msg += "\n";
                 }
                 MessageBox.Show(msg, "Error");
-                return true;
+                return false;
             }
             try
             {
@@ -79,9 +79,10 @@ namespace BelneLia.CIMIO.Management.Server
                 UpdateData();
                 page.Dirty = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return true;
+                MessageBox.Show(ex.Message, "Error");
+                return false;
             }
             return true;
         }

@@ -86,9 +86,10 @@ namespace BelneLia.CIMIO.Management.Server
                     // when the flag drops.
                     page.Dirty = false;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    
+                    MessageBox.Show(ex.Message, "Error");
+                    return false;
                 }
 
             }
@@ -104,6 +105,7 @@ namespace BelneLia.CIMIO.Management.Server
                 }
 
                 MessageBox.Show(output,"Error");
+                return false;
             }
             return true;
         }

@@ -42,6 +42,8 @@ namespace BelneLia.CIMIO.Management.Server
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Error");
+                    return false;
                 }
             }
             else
@@ -54,8 +56,8 @@ namespace BelneLia.CIMIO.Management.Server
                     errorString += "\n";
                 }
                 MessageBox.Show(errorString, "Error");
+                return false;
             }
-            // Returns true on both paths, including when validation fails.
             return true;
         }
 
