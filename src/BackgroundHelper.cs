@@ -30,8 +30,8 @@ namespace BelneLia.CIMIO.Management
         public BackgroundHelper()
         {
             m_backgroundWorker = new BackgroundWorker();
-            // Cancellation is enabled, but the work function is never told, so Cancel only takes
-            // effect if the worker reports the run as cancelled.
+            // The work function is never told of a cancel; a run cancelled meanwhile is reported
+            // as cancelled when it ends, so its completion callback is skipped.
             m_backgroundWorker.WorkerReportsProgress = false;
             m_backgroundWorker.WorkerSupportsCancellation = true;
             m_backgroundWorker.DoWork += new DoWorkEventHandler(backgroundWorker_DoWork);
@@ -92,6 +92,7 @@ namespace BelneLia.CIMIO.Management
             // The completion callback travels inside the result, because RunWorkerCompleted only
             // receives e.Result.
             e.Result = completeArg;
+            e.Cancel = m_backgroundWorker.CancellationPending;
         }
 
         void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

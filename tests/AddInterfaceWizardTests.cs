@@ -68,6 +68,7 @@ namespace CIMIOInterfaceManager.Tests
                 session.Write("nodes/" + ConsoleSession.Host + "/opcda.txt", "Sample.Server.1", "Other.Server.2");
                 session.Start();
                 string[] summary = null;
+                bool progressOffThread = false;
                 Dialogs.Expect(
                     OnPage("wizardPageWelcome", form => { SelectType(form, "Interface to OPC DA servers"); Dialogs.Press(form, "Next >"); }),
                     OnPage("wizardGeneralPage", form => { Assert.Equal("IO_OPC1", Dialogs.Find<TextBox>(form, "generalInterafceName").Text); Dialogs.Press(form, "Next >"); }),
@@ -80,12 +81,14 @@ namespace CIMIOInterfaceManager.Tests
                     OnPage("wizardSummary", form =>
                     {
                         summary = Dialogs.Find<ListBox>(form, "actionsList").Items.Cast<string>().ToArray();
+                        Dialogs.Find<TextBox>(form, "progressTextBox").TextChanged += (sender, e) => progressOffThread |= ((Control)sender).InvokeRequired;
                         Dialogs.Press(form, "Next >");
                     }),
                     Finish());
                 session.Run(session.RootNode, "AddServer");
                 Dialogs.AssertDone();
 
+                Assert.False(progressOffThread);
                 Assert.Contains("     OPC DA server: Sample.Server.1", summary);
                 Assert.Equal("2. Startup new interface IO_OPC1", summary.Last());
                 ScopeNode node = session.Node("OPC Interface", "IO_OPC1");

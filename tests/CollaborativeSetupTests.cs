@@ -84,7 +84,7 @@ namespace CIMIOInterfaceManager.Tests
         }
 
         [Fact]
-        public void CancelAfterBackStopsTheQueuePoll()
+        public void CancelAfterBackOrClosingTheWindowStopsTheQueuePoll()
         {
             using (ConsoleSession session = new ConsoleSession())
             {
@@ -96,6 +96,15 @@ namespace CIMIOInterfaceManager.Tests
                     AddInterfaceWizardTests.OnPage("wizardPageCollabUpdated", form => Dialogs.Press(form, "Next >")),
                     AddInterfaceWizardTests.OnPage("wizardOpc", form => Dialogs.Press(form, "< Back")),
                     AddInterfaceWizardTests.OnPage("wizardPageCollabUpdated", form => Dialogs.Press(form, "Cancel")));
+                session.Run(session.RootNode, "SetupCollaborative");
+                Dialogs.AssertDone();
+
+                // The queue page entered twice, then the window closed without Cancel.
+                Dialogs.Expect(
+                    AddInterfaceWizardTests.OnPage("wizardPageCollabUpdated", form => Dialogs.Press(form, "Next >")),
+                    AddInterfaceWizardTests.OnPage("wizardOpc", form => Dialogs.Press(form, "< Back")),
+                    AddInterfaceWizardTests.OnPage("wizardPageCollabUpdated", form => Dialogs.Press(form, "Next >")),
+                    AddInterfaceWizardTests.OnPage("wizardOpc", form => form.Close()));
                 session.Run(session.RootNode, "SetupCollaborative");
                 Dialogs.AssertDone();
 

@@ -153,22 +153,14 @@ namespace CIMIOInterfaceManager.Tests
 
         /// <summary>
         /// Fails the test on an exception raised by a handler in a message loop, as the console
-        /// reports it, instead of letting Mono exit the loops. The one exception let through is
-        /// Mono's text box painting while another thread changes its text: the add wizard writes
-        /// its progress from its worker thread, which Windows marshals and Mono does not.
+        /// reports it, instead of letting Mono exit the loops.
         /// </summary>
         public static void CatchThreadExceptions()
         {
             if (!catching)
             {
                 catching = true;
-                Application.ThreadException += (sender, e) =>
-                {
-                    if (!e.Exception.StackTrace.Contains("System.Windows.Forms.Document.Draw"))
-                    {
-                        failure = failure ?? e.Exception;
-                    }
-                };
+                Application.ThreadException += (sender, e) => { failure = failure ?? e.Exception; };
             }
         }
 

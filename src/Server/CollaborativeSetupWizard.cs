@@ -20,6 +20,8 @@ namespace BelneLia.CIMIO.Management.Server
         private int m_waitTimeout = 5000;
         private bool m_isCancelQueryThread;
         private AutoResetEvent m_queryThreadCompleteEvent;
+        // Set with m_isCancelQueryThread, so that a status thread waiting between polls wakes.
+        private ManualResetEvent m_cancelQueryEvent = new ManualResetEvent(false);
 
         private System.ComponentModel.ComponentResourceManager m_resourceManager;
         private BelneLia.Enterprise.CommonDialogs.WizardStagePanel m_wizardStagePanel1;
@@ -118,6 +120,9 @@ namespace BelneLia.CIMIO.Management.Server
             this.m_wizardCollaborativeSetup.Next -= new WizardEventHandler(this.Wizard_Next);
             this.m_wizardCollaborativeSetup.Finish -= new System.EventHandler(this.Wizard_Finish);
             this.m_wizardCollaborativeSetup.PageChanged -= new PageChangedEventHandler(this.Wizard_PageChanged);
+            // A status thread still polling stops with the form, however the form was closed.
+            m_isCancelQueryThread = true;
+            m_cancelQueryEvent.Set();
             base.Dispose(disposing);
         }
 
@@ -190,6 +195,7 @@ namespace BelneLia.CIMIO.Management.Server
                 // Cancel a status thread that still polls, whatever the page (Back leaves it
                 // running), before exit to avoid access violation.
                 m_isCancelQueryThread = true;
+                m_cancelQueryEvent.Set();
                 // Wait at most m_waitTimeout (5000 ms) for the status thread to see the cancel
                 // flag and signal completion; if it is still inside a service call after that, the
                 // form closes anyway.
@@ -472,19 +478,23 @@ namespace BelneLia.CIMIO.Management.Server
 			// Next stays disabled until the status thread sees the queued data ready, so the
 			// resume page cannot be reached early.
 			m_wizardCollaborativeSetup.NextButtonEnabled = false;
+            // A status thread still polling from an earlier visit goes on for this one, and
+            // enables Next when the queue is ready.
+            if (m_queuestatusQueryThread != null && m_queuestatusQueryThread.IsAlive)
+            {
+                return;
+            }
             //delegate task to a seprate thread to avoid a "COM marshalling error". Make this thread to be free.
             m_queuestatusQueryThread = new Thread(new ThreadStart(this.StatusThread));
-            // A fresh thread starts each time page 2 is entered; returning to the page starts a
-            // new poller.
+            // A background thread, so that it never keeps the process alive. The cancel flag is
+            // reset here, before the thread starts, so a cancel that comes first is kept.
+            m_queuestatusQueryThread.IsBackground = true;
+            m_isCancelQueryThread = false;
             m_queuestatusQueryThread.Start();
         }
         private void StatusThread()
         {
 
-            // The flag is reset here, on the worker, so a cancel set before this line runs is
-            // overwritten and the loop keeps polling.
-            m_isCancelQueryThread = false;
-            AutoResetEvent doneEvent = new AutoResetEvent(false);
             bool bSourceStatusDone = false;
             bool bLicenseNotify = false;
             while (!m_isCancelQueryThread && !bSourceStatusDone)
@@ -497,9 +507,9 @@ namespace BelneLia.CIMIO.Management.Server
                         CollabSourceFwdStatus cStatus = CimioApi.GetCollabSourceForwardStatus();
                         if (cStatus == CollabSourceFwdStatus.SourceStatusReady)
                         {
-                            // This runs on the worker thread, not the UI thread, and re-enables
-                            // Next only once the source reports SourceStatusReady.
-                            m_wizardCollaborativeSetup.NextButtonEnabled = true;
+                            // Next is re-enabled on the form's thread, only once the source
+                            // reports SourceStatusReady.
+                            BeginInvoke(new MethodInvoker(delegate { m_wizardCollaborativeSetup.NextButtonEnabled = true; }));
                             bSourceStatusDone = true;
                         }
                         bLicenseNotify = false;
@@ -524,9 +534,12 @@ namespace BelneLia.CIMIO.Management.Server
                     MessageBox.Show(err.Message, m_resourceManager.GetString("errorTitle"));
                 }
 
-                // This event is never signalled, so WaitOne is only a 5000 ms sleep between polls;
-                // a cancel is seen after up to one interval plus the current call.
-                doneEvent.WaitOne(m_waitTimeout);
+                // A 5000 ms sleep between polls, cut short by a cancel, and skipped once the queue
+                // is ready so the thread ends at once.
+                if (!bSourceStatusDone)
+                {
+                    m_cancelQueryEvent.WaitOne(m_waitTimeout);
+                }
                 
             }
             // Set on every exit path of the loop, including cancel, which lets Wizard_Cancel stop

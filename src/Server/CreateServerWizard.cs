@@ -224,10 +224,10 @@ namespace BelneLia.CIMIO.Management.Server
             }
             else if (targetPage == this.wizardProgress)
             {
-                // Moving onto the Progress page is what creates and starts the interface. The work
-                // runs on a separate thread so this handler returns and the page can show. The
-                // thread is a foreground thread, the default, so the process waits for it to
-                // finish.
+                // Moving onto the Progress page is what creates and starts the interface. A
+                // separate thread hands the work back to the form's thread, so this handler returns
+                // and the page shows first. The thread is a foreground thread, the default, so the
+                // process waits for it to finish.
                 System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(DoAction));
                 t.Start(this);
             }
@@ -362,7 +362,7 @@ namespace BelneLia.CIMIO.Management.Server
             }
             catch (Exception ex)
             {
-                Cursor.Current = Cursors.Default;
+                Cursor.Current = this.Cursor = Cursors.Default;
                 MessageBox.Show(ex.Message);
                 EnableDisbaleFormButtons(true);
             }
@@ -394,7 +394,7 @@ namespace BelneLia.CIMIO.Management.Server
             }
             catch (Exception ex)
             {
-                Cursor.Current = Cursors.Default;
+                Cursor.Current = this.Cursor = Cursors.Default;
                 MessageBox.Show(ex.Message);
                 EnableDisbaleFormButtons(true);
             }
@@ -429,8 +429,9 @@ namespace BelneLia.CIMIO.Management.Server
             }
             finally
             {
-                // Cursor and this.Cursor are the same form property, so this resets it once.
-                Cursor = this.Cursor = Cursors.Default;
+                // Cursor and this.Cursor are the same form property, so this resets it once, on
+                // the form's own thread.
+                BeginInvoke(new MethodInvoker(delegate { Cursor = this.Cursor = Cursors.Default; }));
             }
             return ProgIds;
         }
@@ -586,7 +587,7 @@ namespace BelneLia.CIMIO.Management.Server
             }
             finally
             {
-                Cursor = this.Cursor = Cursors.Default;
+                BeginInvoke(new MethodInvoker(delegate { Cursor = this.Cursor = Cursors.Default; }));
             }
         }
 
@@ -1273,7 +1274,8 @@ namespace BelneLia.CIMIO.Management.Server
         /// <param name="wizard">A CreateServerWizard instance </param>
         public static void DoAction(object wizard)
         {
-            ((CreateServerWizard)wizard).PerformAllOperations();
+            // The operations write the wizard's controls, so they run on its thread.
+            ((CreateServerWizard)wizard).Invoke(new MethodInvoker(((CreateServerWizard)wizard).PerformAllOperations));
         }
 
         /// <summary>
