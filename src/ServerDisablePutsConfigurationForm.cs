@@ -81,8 +81,8 @@ namespace BelneLia.CIMIO.Management
         {
             if (_initialized)
             {
-                _server.m_enablePutsOperations = cbEnablePutsOperations.Checked;
-                if (_server.m_enablePutsOperations)
+                // The server is changed only by OK, in SaveSettings.
+                if (cbEnablePutsOperations.Checked)
                 {
                     // Turning puts on defaults to all tags; turning them off leaves neither radio
                     // button checked.

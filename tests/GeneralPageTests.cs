@@ -41,7 +41,7 @@ namespace CIMIOInterfaceManager.Tests
         internal static string SaveRemoved(ConsoleSession session, Control view, string name)
         {
             File.Delete(Path.Combine(session.Root, "interfaces", name + ".txt"));
-            return Save(view, Dialogs.Answer("OK"), Dialogs.Answer("OK"), Dialogs.Answer("OK"))[1];
+            return Save(view, Dialogs.Answer("OK"), Dialogs.Answer("OK"))[1];
         }
 
         [Fact]
@@ -98,11 +98,10 @@ namespace CIMIOInterfaceManager.Tests
                 Field<TextBox>(view, "maxTimeInQueue").Text = "72";
                 Field<TextBox>(view, "maxQueueFileSize").Text = "410";
                 Assert.Equal("Max file size for Queue must be a multiple of 40 MB and no more than 40000 MB.", Save(view, Dialogs.Answer("OK")).Single());
-                // A refused save leaves the starting interface as it was.
+                // A refused save leaves the starting interface as it was, and the edits pending.
                 Assert.Contains("ServerStatus=Starting", session.Read("interfaces/IO_OPC1.txt"));
-                // A refused save leaves the page reloaded from the stored settings.
-                Assert.Equal("48", Field<TextBox>(view, "maxTimeInQueue").Text);
-                Field<TextBox>(view, "maxTimeInQueue").Text = "72";
+                Assert.Equal("72", Field<TextBox>(view, "maxTimeInQueue").Text);
+                Assert.True(ConsoleSession.ActionOf(session.Node("OPC Interface", "IO_OPC1"), "ApplyChanges").Enabled);
                 Field<TextBox>(view, "maxQueueFileSize").Text = "440";
                 Save(view);
                 Assert.Contains("|IO_OPC1 -MaxTimeInQueue 72 -MaxQueueFileSize 440|STORE|", session.Read("interfaces/IO_OPC1.txt"));

@@ -31,6 +31,21 @@ namespace CIMIOInterfaceManager.Tests
                 Assert.Contains("m_enablePutsOperations=True", stored);
                 Assert.Contains("m_allowPutsToAllTags=True", stored);
 
+                // A change left with Cancel is not kept, not even by the next save of a process.
+                Dialogs.Expect(form =>
+                {
+                    Dialogs.Find<CheckBox>(form, "cbEnablePutsOperations").Checked = false;
+                    Dialogs.Press(form, "&Cancel");
+                    return true;
+                });
+                session.Run(session.Node("OPC Interface", "IO_OPC1"), "DisablePuts");
+                Dialogs.AssertDone();
+                Dialogs.All<ListView>(session.Window.ResultControl).First(l => l.Parent is ProcessesStatusControl).Items[0].Selected = true;
+                Dialogs.Expect(form => { Dialogs.Press(form, "&OK"); return true; });
+                Assert.True(session.Window.RunAction(session.Window.CurrentView.SelectionData.ActionsPaneItems.Single()));
+                Dialogs.AssertDone();
+                Assert.Contains("m_enablePutsOperations=True", session.Read("interfaces/IO_OPC1.txt"));
+
                 bool readOnly = false;
                 Dialogs.Expect(form =>
                 {
@@ -130,13 +145,15 @@ namespace CIMIOInterfaceManager.Tests
                 Dialogs.Expect(form =>
                 {
                     Dialogs.Find<TextBox>(form, "txtSendTimeout").Text = "30";
+                    Assert.True(Dialogs.Find<CheckBox>(form, "cbNotTagInfo").Visible);
+                    Dialogs.Find<CheckBox>(form, "cbNotTagInfo").Checked = true;
                     Dialogs.Press(form, "&OK");
                     return true;
                 });
                 Assert.True(session.Window.RunAction(change));
                 Dialogs.AssertDone();
 
-                Assert.Contains("|IO_OPC1 30 -MaxTimeInQueue 24 -MaxQueueFileSize 400|STORE|", session.Read("interfaces/IO_OPC1.txt"));
+                Assert.Contains("|IO_OPC1 NOTAGINFO 30 -MaxTimeInQueue 24 -MaxQueueFileSize 400|STORE|", session.Read("interfaces/IO_OPC1.txt"));
                 Assert.Contains("ST_Timeout=30", session.Read("interfaces/IO_OPC1.txt"));
             }
         }

@@ -68,15 +68,19 @@ namespace CIMIOInterfaceManager.Tests
             using (ConsoleSession session = new ConsoleSession())
             {
                 session.AddInterface("IO_OPC1", "OPCDA", "Stopped");
+                // The manager also lists an interface whose status it cannot get.
+                session.AddInterface("IO_OPC2", "OPCDA", "Invalid");
                 session.Start();
-                session.Window.SelectNode(session.Node("OPC Interface", "IO_OPC1"));
                 File.Delete(Path.Combine(session.Root, "interfaces", "IO_OPC1.txt"));
 
-                Dialogs.Expect(Dialogs.Answer("OK"));
-                session.Window.RunRefresh();
-                Dialogs.AssertDone();
-
-                Assert.Contains("this server may have already been removed", Dialogs.Messages.Single());
+                foreach (string name in new[] { "IO_OPC1", "IO_OPC2" })
+                {
+                    session.Window.SelectNode(session.Node("OPC Interface", name));
+                    Dialogs.Expect(Dialogs.Answer("OK"));
+                    session.Window.RunRefresh();
+                    Dialogs.AssertDone();
+                    Assert.Contains("Failed get status of " + name + ", this server may have already been removed", Dialogs.Messages.Single());
+                }
                 Assert.Empty(session.RootNode.Children);
                 Assert.Empty(((ServerRootScopeNode)session.RootNode).CimioServers);
             }

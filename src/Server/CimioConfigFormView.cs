@@ -70,6 +70,16 @@ namespace BelneLia.CIMIO.Management.Server
             base.OnDelete(status);
         }
 
+        /// <summary>
+        /// A view closed the ordinary way is shut down, not deleted, so it unregisters here too.
+        /// </summary>
+        protected override void OnShutdown(Microsoft.ManagementConsole.SyncStatus status)
+        {
+            ((ServerRootScopeNode)this.ScopeNode).UnRegistView(this);
+
+            base.OnShutdown(status);
+        }
+
         public void OnScopeNodeRefresh()
         {
             this.Refresh();

@@ -52,7 +52,7 @@ namespace BelneLia.CIMIO.Management.Server
             lblMSGS.Visible = visibleAllSnFArguments && _process.Type == ProcessType.FORWARD;
             txtMSGS.Visible = visibleAllSnFArguments && _process.Type == ProcessType.FORWARD;
             cbDEVICE.Visible = visibleAllSnFArguments && _process.Type == ProcessType.IODRIVER;
-            cbNotTagInfo.Visible = visibleAllSnFArguments && _process.Type == ProcessType.IODRIVER;
+            cbNotTagInfo.Visible = visibleAllSnFArguments && (_process.Type == ProcessType.IODRIVER || _process.Type == ProcessType.STORE);
             // OK is disabled when nothing on the form can be changed.
             btnOk.Enabled = allowChangeArgument || allowChangeDescription || allowChangeExe || allowChangeName || allowChangeService || visibleAllSnFArguments;
         }

@@ -141,6 +141,7 @@ namespace BelneLia.CIMIO.Management.Server
 
             ServerDisablePutsConfigurationForm cfg = new ServerDisablePutsConfigurationForm(Server);
             DPDialogResult = cfg.ShowDialog();
+            cfg.Dispose();
         }
 
         /// <summary>
@@ -150,6 +151,7 @@ namespace BelneLia.CIMIO.Management.Server
         {
             WatchdogConfigurationForm cfg = new WatchdogConfigurationForm(Server);
             WDDialogResult = cfg.ShowDialog();
+            cfg.Dispose();
         }
 
         /// <summary>
@@ -159,6 +161,7 @@ namespace BelneLia.CIMIO.Management.Server
         {
             MonitorSFQueueForm mon = new MonitorSFQueueForm(Server);
             mon.ShowDialog();
+            mon.Dispose();
         }
 
         /// <summary>
@@ -176,10 +179,14 @@ namespace BelneLia.CIMIO.Management.Server
         public void Refresh(bool beForce)
         {
             // When the manager is not running, the root node rebuilds the whole tree instead of
-            // this node querying a server that cannot answer.
+            // this node querying a server that cannot answer; a node not yet attached (from the
+            // constructor) has no root to ask.
             if (!CimioApi.IsCIMIOManagerRunning())
             {
-                (Parent.Parent as ServerRootScopeNode).Refresh(true);
+                if (Parent != null)
+                {
+                    (Parent.Parent as ServerRootScopeNode).Refresh(true);
+                }
                 return;
             }
 
@@ -207,7 +214,9 @@ namespace BelneLia.CIMIO.Management.Server
                 ActionsPaneItems.Add(new Action("Stop", "Stop server", -1, "StopServer"));
                 ActionsPaneItems.Add(new Action("Start", "Start server", -1, "StartServer"));
             }
-            else if(s == CimioServerStatus.Invalid)
+            // A node not yet attached (from the constructor) cannot be removed from the tree: it
+            // shows as stopped, and its next refresh reports and removes it.
+            else if(s == CimioServerStatus.Invalid && Parent != null)
             {
                 MessageBoxParameters parameters = new MessageBoxParameters();
                 parameters.Caption = "Error";

@@ -116,7 +116,7 @@ namespace BelneLia.CIMIO.Management.Server
 				saveProperty.Location = new System.Drawing.Point(0, generalPropertyControl.Height + devicePropertyControl.Height + processesStatusControl.Height);
 				// The width is the wider of the general and device panels.
 				this.Size = new System.Drawing.Size( generalPropertyControl.Width > devicePropertyControl.Width ? generalPropertyControl.Width:devicePropertyControl.Width, 
-													generalPropertyControl.Height + devicePropertyControl.Height + saveProperty.Height);
+													generalPropertyControl.Height + devicePropertyControl.Height + saveProperty.Height + processesStatusControl.Height);
 			}
 			else
 			{
@@ -146,8 +146,8 @@ namespace BelneLia.CIMIO.Management.Server
             if ((((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.ServerStatus == CimioServerStatus.Running ||
                 (((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.ServerStatus == CimioServerStatus.Stopping)
             {
-                // Choosing No returns without saving. Any failure in StopServer is swallowed, so
-                // validation and saving go ahead even if the service did not stop.
+                // Choosing No returns without saving, and so does a failure in StopServer, which is
+                // shown.
                 DialogResult r =
                 MessageBox.Show(
                   string.Format("Cim-IO interface {0} is running,  To save the configuration, {0} needs to be stopped.  Do you want to stop it now?", (((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.DLGPService),
@@ -158,8 +158,10 @@ namespace BelneLia.CIMIO.Management.Server
 
                 // if yes, stop the service
                 try { CimioApi.StopServer((((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server); }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK);
+                    return;
                 }
             }
 
@@ -187,11 +189,17 @@ namespace BelneLia.CIMIO.Management.Server
 			// delete all the store queues in CIMIO_IO if StoreForward is turned off
 			this.Cursor = Cursors.WaitCursor;
 			// The wait cursor is set only after validation passes, so the early return on errors
-			// never leaves it showing.
-			generalPropertyControl.Apply();
+			// never leaves it showing. Both panels apply; if either fails, having shown why,
+			// nothing after this runs and the changes stay pending.
+			bool applied = generalPropertyControl.Apply();
 			if( devicePropertyControl != null)
 			{
-				devicePropertyControl.Apply();
+				applied = devicePropertyControl.Apply() && applied;
+			}
+			if (!applied)
+			{
+				this.Cursor = Cursors.Default;
+				return;
 			}
 			(((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Refresh(true);
 			// This is checked after Apply and Refresh, so it reads the settings as they stand

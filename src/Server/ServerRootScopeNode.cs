@@ -222,6 +222,7 @@ namespace BelneLia.CIMIO.Management.Server
                 {
                     view.OnScopeNodeRefresh();
                 }
+                dlgNewServer.Dispose();
                 return;
             }
             addRemoveCollabAction.Enabled = CimioServers.Count == 0 ? false : true;
@@ -230,6 +231,7 @@ namespace BelneLia.CIMIO.Management.Server
             SnapIn.Console.ShowDialog(dlgNewServer);
 
             CimioServer svr = dlgNewServer.ResultServer;
+            dlgNewServer.Dispose();
             if (svr != null)
             {
                 // Fills in the new server's configuration before its node is built.

@@ -62,9 +62,8 @@ namespace BelneLia.CIMIO.Management.Server
 				if (line.Length > 0 && line.IndexOf('#') != 0)
 				{
 					ServiceItem item = new ServiceItem();
-					// Tabs are not delimiters, so a tab-separated line yields one word and is
-					// dropped.
-					string[] delimiters = { " ", "   " };
+					// Spaces and tabs both separate the words.
+					string[] delimiters = { " ", "   ", "\t" };
 					//get the data,example: GLOBUS_GATEKEEPER 2119/tcp
 					var words = line.Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 
