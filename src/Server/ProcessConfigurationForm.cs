@@ -77,9 +77,9 @@ namespace BelneLia.CIMIO.Management.Server
 
         public void SetSNFArguments()
         {
-            int vINT = 0;
-            int DEFVAL = 0;
-            string pATH = "";
+            int value = 0;
+            int defaultValue = 0;
+            string arguments = "";
             // "Default" marks a setting that is left out of the argument line. An empty store path
             // is turned into that marker before the directory check.
             if (_server.StoreFilePath.Length == 0)
@@ -96,33 +96,33 @@ namespace BelneLia.CIMIO.Management.Server
             // The argument line starts with DLGPService and adds the store path only when it is
             // not "Default". For example, "X" and "D:\snf" give "X D:\snf", and each option below
             // is appended after a space.
-            pATH = _server.DLGPService + (_server.StoreFilePath == "Default" ? "" : " " + _server.StoreFilePath);
+            arguments = _server.DLGPService + (_server.StoreFilePath == "Default" ? "" : " " + _server.StoreFilePath);
 
             if (_process.Type == ProcessType.IODRIVER)
             {
-                DEFVAL = _server.SC_Timeout_DEFAULT();
+                defaultValue = _server.SC_Timeout_DEFAULT();
                 if (txtSendTimeout.Text.Trim().Length == 0)
                 {
                     _server.SC_Timeout = "Default";
                 }
-                else if (int.TryParse(txtSendTimeout.Text, out vINT))
+                else if (int.TryParse(txtSendTimeout.Text, out value))
                 {
                     // Only a value strictly above the default is kept. A value equal to the
                     // default is stored as "Default" so it is dropped from the line. A lower or
                     // non-numeric value only resets the box to the stored value, and the server
                     // field keeps that value.
-                    if (vINT > DEFVAL)
+                    if (value > defaultValue)
                     {
                         _server.SC_Timeout = txtSendTimeout.Text;
                     }
-                    else if (vINT == DEFVAL)
+                    else if (value == defaultValue)
                     {
-                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "] is equal to the default value [" + Convert.ToString(DEFVAL) + "], will not show in argument line.");
+                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "] is equal to the default value [" + Convert.ToString(defaultValue) + "], will not show in argument line.");
                         _server.SC_Timeout = "Default";
                     }
                     else
                     {
-                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "] is less than the minimum value [" + Convert.ToString(DEFVAL) + "], will be replaced by previous value.");
+                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "] is less than the minimum value [" + Convert.ToString(defaultValue) + "], will be replaced by previous value.");
                         txtSendTimeout.Text = (_server.SC_Timeout == "Default") ? "" : _server.SC_Timeout;
                     }
                 }
@@ -138,31 +138,31 @@ namespace BelneLia.CIMIO.Management.Server
 
                 // The flags come before the bare timeout number. For example, both flags and a
                 // kept timeout of 60 give "... NOTAGINFO DEVICE 60".
-                pATH += (_server.SC_NOTAGINFO == "Default") ? "" : " NOTAGINFO";
-                pATH += (_server.SC_DEVICE == "Default") ? "" : " DEVICE";
-                pATH += (_server.SC_Timeout == "Default") ? "" : " " + _server.SC_Timeout;
+                arguments += (_server.SC_NOTAGINFO == "Default") ? "" : " NOTAGINFO";
+                arguments += (_server.SC_DEVICE == "Default") ? "" : " DEVICE";
+                arguments += (_server.SC_Timeout == "Default") ? "" : " " + _server.SC_Timeout;
             }
             if (_process.Type == ProcessType.STORE)
             {
-                DEFVAL = _server.ST_Timeout_DEFAULT();
+                defaultValue = _server.ST_Timeout_DEFAULT();
                 if (txtSendTimeout.Text.Trim().Length == 0)
                 {
                     _server.ST_Timeout = "Default";
                 }
-                else if (int.TryParse(txtSendTimeout.Text, out vINT))
+                else if (int.TryParse(txtSendTimeout.Text, out value))
                 {
-                    if (vINT > DEFVAL)
+                    if (value > defaultValue)
                     {
                         _server.ST_Timeout = txtSendTimeout.Text;
                     }
-                    else if (vINT == DEFVAL)
+                    else if (value == defaultValue)
                     {
-                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "] is equal to default value [" + Convert.ToString(DEFVAL) + "], will not show in argument line.");
+                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "] is equal to default value [" + Convert.ToString(defaultValue) + "], will not show in argument line.");
                         _server.ST_Timeout = "Default";
                     }
                     else
                     {
-                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "]is less than the minimum value [" + Convert.ToString(DEFVAL) + "], will be replaced by previous value");
+                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "]is less than the minimum value [" + Convert.ToString(defaultValue) + "], will be replaced by previous value");
                         txtSendTimeout.Text = (_server.ST_Timeout == "Default") ? "" : _server.ST_Timeout;
                     }
                 }
@@ -174,36 +174,36 @@ namespace BelneLia.CIMIO.Management.Server
 
                 _server.ST_NOTAGINFO = (cbNotTagInfo.Checked) ? "1" : "Default";
 
-                pATH += (_server.ST_NOTAGINFO == "Default") ? "" : " NOTAGINFO";
-                pATH += (_server.ST_Timeout == "Default") ? "" : " " + _server.ST_Timeout;
+                arguments += (_server.ST_NOTAGINFO == "Default") ? "" : " NOTAGINFO";
+                arguments += (_server.ST_Timeout == "Default") ? "" : " " + _server.ST_Timeout;
                 // Both queue options are always appended for STORE, whether or not the other
                 // settings are left at their defaults.
-                pATH += " -MaxTimeInQueue ";
-                pATH += _server.ST_MaxTimeInQueue.ToString();
-                pATH += " -MaxQueueFileSize ";
-                pATH += _server.ST_MaxQueueFileSize.ToString();
+                arguments += " -MaxTimeInQueue ";
+                arguments += _server.ST_MaxTimeInQueue.ToString();
+                arguments += " -MaxQueueFileSize ";
+                arguments += _server.ST_MaxQueueFileSize.ToString();
             }
             if (_process.Type == ProcessType.FORWARD)
             {
-                DEFVAL = _server.FW_Timeout_DEFAULT();
+                defaultValue = _server.FW_Timeout_DEFAULT();
                 if (txtSendTimeout.Text.Trim().Length == 0)
                 {
                     _server.FW_Timeout = "Default";
                 }
-                else if (int.TryParse(txtSendTimeout.Text, out vINT))
+                else if (int.TryParse(txtSendTimeout.Text, out value))
                 {
-                    if (vINT > DEFVAL)
+                    if (value > defaultValue)
                     {
                         _server.FW_Timeout = txtSendTimeout.Text;
                     }
-                    else if (vINT == DEFVAL)
+                    else if (value == defaultValue)
                     {
-                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "] is equal to default value [" + Convert.ToString(DEFVAL) + "], will not show in argument line.");
+                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "] is equal to default value [" + Convert.ToString(defaultValue) + "], will not show in argument line.");
                         _server.FW_Timeout = "Default";
                     }
                     else
                     {
-                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "]is less than the minimum value [" + Convert.ToString(DEFVAL) + "], will be replaced by previous value");
+                        MessageBox.Show("Send Timeout value entered [" + txtSendTimeout.Text + "]is less than the minimum value [" + Convert.ToString(defaultValue) + "], will be replaced by previous value");
                         txtSendTimeout.Text = (_server.FW_Timeout == "Default") ? "" : _server.FW_Timeout;
                     }
                 }
@@ -212,27 +212,27 @@ namespace BelneLia.CIMIO.Management.Server
                     MessageBox.Show("Invalid numerical value [" + txtSendTimeout.Text + "] for Send Timeout, replaced previous value.");
                     txtSendTimeout.Text = (_server.FW_Timeout == "Default") ? "" : _server.FW_Timeout;
                 }
-                // DEFVAL is reused here for the MSGS default. From here on, the timeout default no
-                // longer applies.
-                DEFVAL = _server.FW_MSGS_DEFAULT();
+                // defaultValue is reused here for the MSGS default. From here on, the timeout
+                // default no longer applies.
+                defaultValue = _server.FW_MSGS_DEFAULT();
                 if (txtMSGS.Text.Trim().Length == 0)
                 {
                     _server.FW_MSGS = "Default";
                 }
-                else if (int.TryParse(txtMSGS.Text, out vINT))
+                else if (int.TryParse(txtMSGS.Text, out value))
                 {
-                    if (vINT > DEFVAL)
+                    if (value > defaultValue)
                     {
                         _server.FW_MSGS = txtMSGS.Text;
                     }
-                    else if (vINT == DEFVAL)
+                    else if (value == defaultValue)
                     {
-                        MessageBox.Show("MSGS value entered [" + txtMSGS.Text + "] is equal to default value [" + Convert.ToString(DEFVAL) + "], will not show in argument line.");
+                        MessageBox.Show("MSGS value entered [" + txtMSGS.Text + "] is equal to default value [" + Convert.ToString(defaultValue) + "], will not show in argument line.");
                         _server.FW_MSGS = "Default";
                     }
                     else
                     {
-                        MessageBox.Show("MSGS value entered [" + txtMSGS.Text + "]is less than the minimum value [" + Convert.ToString(DEFVAL) + "], will be replaced by previous value");
+                        MessageBox.Show("MSGS value entered [" + txtMSGS.Text + "]is less than the minimum value [" + Convert.ToString(defaultValue) + "], will be replaced by previous value");
                         txtMSGS.Text = (_server.FW_MSGS == "Default") ? "" : _server.FW_MSGS;
                     }
                 }
@@ -245,11 +245,11 @@ namespace BelneLia.CIMIO.Management.Server
 
                 // MSGS is written as a keyword followed by its value, and it comes before the
                 // timeout.
-                pATH += (_server.FW_MSGS == "Default") ? "" : " MSGS " + _server.FW_MSGS;
-                pATH += (_server.FW_Timeout == "Default") ? "" : " " + _server.FW_Timeout;
+                arguments += (_server.FW_MSGS == "Default") ? "" : " MSGS " + _server.FW_MSGS;
+                arguments += (_server.FW_Timeout == "Default") ? "" : " " + _server.FW_Timeout;
             }
             // The whole argument is rebuilt each time. Nothing from the previous Argument is kept.
-            _process.Argument = pATH;
+            _process.Argument = arguments;
             txtArgu.Text = _process.Argument;
         }
         private void btnBrowse_Click(object sender, EventArgs e)
