@@ -299,7 +299,7 @@ namespace BelneLia.CIMIO.Management
             this.putsDisableList.TabIndex = 2;
             this.putsDisableList.UseCompatibleStateImageBehavior = false;
             this.putsDisableList.View = System.Windows.Forms.View.Details;
-            this.putsDisableList.SelectedIndexChanged += new System.EventHandler(this.GroupBox1_Enter);
+            this.putsDisableList.SelectedIndexChanged += new System.EventHandler(this.PutsDisableList_SelectedIndexChanged);
             // 
             // putsTagColumn
             // 

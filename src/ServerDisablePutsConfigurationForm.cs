@@ -62,10 +62,6 @@ namespace BelneLia.CIMIO.Management
             {
                 // ListView.Clear removes the columns as well as the items.
                 this.putsDisableList.Clear();
-
-
-                int n = this.putsDisableList.Items.Count;
-
             }
             catch (Exception ex)
             {
@@ -73,7 +69,7 @@ namespace BelneLia.CIMIO.Management
             }
         }
 
-        private void GroupBox1_Enter(object sender, EventArgs e)
+        private void PutsDisableList_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
