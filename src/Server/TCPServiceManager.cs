@@ -55,9 +55,9 @@ namespace BelneLia.CIMIO.Management.Server
 			string fileName = Environment.SystemDirectory + "\\Drivers\\etc\\services";
 			// A missing or unreadable services file throws from here, so the constructor fails.
 			string[] lines = File.ReadAllLines(fileName);
-			foreach (string key in lines)
+			foreach (string rawLine in lines)
 			{
-				string line = key.Trim();
+				string line = rawLine.Trim();
 				//validation
 				if (line.Length > 0 && line.IndexOf('#') != 0)
 				{
@@ -70,16 +70,16 @@ namespace BelneLia.CIMIO.Management.Server
 					if (words.Length >= 2)
 					{
 						item.Name = words[0].Trim();
-						var wordsFinal = words[1].Split('/');
-						if (wordsFinal.Length == 2)
+						var portAndProtocol = words[1].Split('/');
+						if (portAndProtocol.Length == 2)
 						{
 							// Any protocol other than tcp or udp keeps the type Unknown, so the
 							// line is skipped.
-							if (string.Compare(wordsFinal[1], "tcp", true) == 0)
+							if (string.Compare(portAndProtocol[1], "tcp", true) == 0)
 							{
 								item.Type = ServiceType.TCP;
 							}
-							else if (string.Compare(wordsFinal[1], "udp", true) == 0)
+							else if (string.Compare(portAndProtocol[1], "udp", true) == 0)
 							{
 								item.Type = ServiceType.UDP;
 							}
@@ -87,7 +87,7 @@ namespace BelneLia.CIMIO.Management.Server
 							{
 								// A port that does not parse leaves Port at 0, which makes the
 								// item invalid and drops it.
-								item.Port = Convert.ToInt32(wordsFinal[0]);
+								item.Port = Convert.ToInt32(portAndProtocol[0]);
 							}
 							catch (Exception)
 							{
