@@ -61,9 +61,7 @@ namespace BelneLia.CIMIO.Management
                 MessageViewDescription messageViewMessage = new MessageViewDescription();
                 messageViewMessage.Title = "Cim-IO Interface Manager initialize error";
                 messageViewMessage.IconId = MessageViewIcon.Error;
-
-                string errorMessage = ex.Message;
-                messageViewMessage.BodyText = string.Format("Cim-IO Interface Manager initialize failed.\r\nError: {0}.\r\nPlease correct the error and run application again.", errorMessage);
+                messageViewMessage.BodyText = string.Format("Cim-IO Interface Manager initialize failed.\r\nError: {0}.\r\nPlease correct the error and run application again.", ex.Message);
                 messageViewMessage.DisplayName = "Initialize error";
 
                 rootNode.DisplayName = "Cim-IO Interface Manager";

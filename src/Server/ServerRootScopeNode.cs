@@ -79,7 +79,7 @@ namespace BelneLia.CIMIO.Management.Server
             addNewInterfaceAction.Enabled = false;
             ActionsPaneItems.Add(addNewInterfaceAction);
 
-            // Add an Action to view the about dialog to each fPspane  
+            // Add an Action to view the about dialog
             ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("About Cim-IO Interface Manager...",
                 "About Cim-IO Interface Manager",
                 -1, "About"));
