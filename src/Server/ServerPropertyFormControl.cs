@@ -27,7 +27,7 @@ namespace BelneLia.CIMIO.Management.Server
 				// The save button and the scope node's apply action are enabled together. This
 				// needs parentView, which is only set in Initialize.
 				saveProperty.Enabled = dirty;
-                (((ServerPropertyFormView)this.parentView).ScopeNode as ServerInstanceNode).applyAction.Enabled = value;
+                (this.parentView.ScopeNode as ServerInstanceNode).applyAction.Enabled = value;
 			}
 		}
 
@@ -143,21 +143,21 @@ namespace BelneLia.CIMIO.Management.Server
 		public void ApplyChanges()
 		{
             // if running, request to stop the server
-            if ((((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.ServerStatus == CimioServerStatus.Running ||
-                (((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.ServerStatus == CimioServerStatus.Stopping)
+            if ((parentView.ScopeNode as ServerInstanceNode).Server.ServerStatus == CimioServerStatus.Running ||
+                (parentView.ScopeNode as ServerInstanceNode).Server.ServerStatus == CimioServerStatus.Stopping)
             {
                 // Choosing No returns without saving, and so does a failure in StopServer, which is
                 // shown.
                 DialogResult r =
                 MessageBox.Show(
-                  string.Format("Cim-IO interface {0} is running,  To save the configuration, {0} needs to be stopped.  Do you want to stop it now?", (((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.DLGPService),
+                  string.Format("Cim-IO interface {0} is running,  To save the configuration, {0} needs to be stopped.  Do you want to stop it now?", (parentView.ScopeNode as ServerInstanceNode).Server.DLGPService),
                   "Save configuration", MessageBoxButtons.YesNo);
                 // return if user click cancel
                 if (r == DialogResult.No)
                     return;
 
                 // if yes, stop the service
-                try { CimioApi.StopServer((((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server); }
+                try { CimioApi.StopServer((parentView.ScopeNode as ServerInstanceNode).Server); }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK);
@@ -201,12 +201,12 @@ namespace BelneLia.CIMIO.Management.Server
 				this.Cursor = Cursors.Default;
 				return;
 			}
-			(((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Refresh(true);
+			(parentView.ScopeNode as ServerInstanceNode).Refresh(true);
 			// This is checked after Apply and Refresh, so it reads the settings as they stand
 			// after this save, not as they were when the page opened.
-			if (!(((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.EnableStoreForward)
+			if (!(parentView.ScopeNode as ServerInstanceNode).Server.EnableStoreForward)
 			{
-				List<string> storequeues = CimioApi.GetSFQueues((((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.DLGPService);
+				List<string> storequeues = CimioApi.GetSFQueues((parentView.ScopeNode as ServerInstanceNode).Server.DLGPService);
 				foreach(string queue in storequeues)
 				{
 					DirectoryInfo info = new DirectoryInfo(queue);
@@ -243,7 +243,7 @@ namespace BelneLia.CIMIO.Management.Server
 					}
 				}
 				//delete store list
-				FileInfo storelistInfo = new FileInfo(CIMIOEnvironment.CIMIOIO+"\\CIMIO_STORE_LIST."+(((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.DLGPService);			
+				FileInfo storelistInfo = new FileInfo(CIMIOEnvironment.CIMIOIO+"\\CIMIO_STORE_LIST."+(parentView.ScopeNode as ServerInstanceNode).Server.DLGPService);			
 				// List files are named CIMIOIO\CIMIO_<kind>_LIST.<DLGPService>. A missing file is
 				// skipped, and a failed delete is ignored.
 				if( storelistInfo.Exists )
@@ -257,7 +257,7 @@ namespace BelneLia.CIMIO.Management.Server
 					}				
 				}
 				//delete scan list
-				FileInfo scanlistInfo = new FileInfo(CIMIOEnvironment.CIMIOIO+"\\CIMIO_SCAN_LIST."+(((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.DLGPService);			
+				FileInfo scanlistInfo = new FileInfo(CIMIOEnvironment.CIMIOIO+"\\CIMIO_SCAN_LIST."+(parentView.ScopeNode as ServerInstanceNode).Server.DLGPService);			
 				if( scanlistInfo.Exists )
 				{
 					try
@@ -269,7 +269,7 @@ namespace BelneLia.CIMIO.Management.Server
 					}				
 				}
 				//delete unsol list
-				FileInfo unsollistInfo = new FileInfo(CIMIOEnvironment.CIMIOIO+"\\CIMIO_UNSOL_LIST."+(((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).Server.DLGPService);			
+				FileInfo unsollistInfo = new FileInfo(CIMIOEnvironment.CIMIOIO+"\\CIMIO_UNSOL_LIST."+(parentView.ScopeNode as ServerInstanceNode).Server.DLGPService);			
 				if( unsollistInfo.Exists )
 				{
 					try
@@ -281,7 +281,7 @@ namespace BelneLia.CIMIO.Management.Server
 					}				
 				}
 			}
-			(((ServerPropertyFormView)parentView).ScopeNode as ServerInstanceNode).applyAction.Enabled = false;
+			(parentView.ScopeNode as ServerInstanceNode).applyAction.Enabled = false;
 			this.Cursor = Cursors.Default;
 		}
 
