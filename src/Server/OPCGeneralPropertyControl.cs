@@ -91,7 +91,7 @@ namespace BelneLia.CIMIO.Management.Server
             foreach (string tzName in rConfig.GetSubKeyNames())
             {
                 int rRes = RegOpenKeyEx(OPCGeneralPropertyControl.HKEY_LOCAL_MACHINE, "SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Time Zones\\" + tzName, 0, READKEY, out HKEY_LOCAL_MACHINE_RESULT);
-                rRes = RegLoadMUIString(HKEY_LOCAL_MACHINE_RESULT, "MUI_Std", sb, (int)1024, out sizeout, 0, null);
+                rRes = RegLoadMUIString(HKEY_LOCAL_MACHINE_RESULT, "MUI_Std", sb, 1024, out sizeout, 0, null);
                 RegCloseKey(HKEY_LOCAL_MACHINE_RESULT);
                 if (String.Equals(sb.ToString(), localZoneStandardName, StringComparison.OrdinalIgnoreCase))
                 {

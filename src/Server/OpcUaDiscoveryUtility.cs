@@ -49,9 +49,7 @@ namespace BelneLia.CIMIO.Management.Server
             // The chosen host is set after the discovery type.
             discoveryModule.DiscoveryHost = nodeName;
 
-            var discoverdServers = discoveryModule.DiscoverUAServers();
-
-            return discoverdServers;
+            return discoveryModule.DiscoverUAServers();
 
         }
     }
