@@ -890,7 +890,7 @@ namespace BelneLia.CIMIO.Management.Server
             this.Name = "CreateServerWizard";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Add Cim-IO Interface Wizard";
-            this.Load += new System.EventHandler(this.WizardStagePanelTestForm_Load);
+            this.Load += new System.EventHandler(this.CreateServerWizard_Load);
             this.WizardAddServer.ResumeLayout(false);
             this.wizardOpcUa.ResumeLayout(false);
             this.wizardOpcUa.PerformLayout();

@@ -111,7 +111,7 @@ namespace BelneLia.CIMIO.Management.Server
         /// <summary>
         /// Actions when wizard form is loaded
         /// </summary>
-        private void WizardStagePanelTestForm_Load(object sender, EventArgs e)
+        private void CreateServerWizard_Load(object sender, EventArgs e)
         {
             ResourceManager manager = new ResourceManager(typeof(BelneLia.CIMIO.Management.Resources.Resources));
 

@@ -4,6 +4,6 @@ using Microsoft.Win32;
 
 namespace BelneLia.Enterprise.CommonDialogs
 {
-    /// <summary>Represents the method that will handle the StageClicked event of the TreeView control.</summary>
+    /// <summary>Represents the method that will handle the StageClicked event of the WizardStagePanel control.</summary>
     public delegate void StageClickedEventHandler(object sender, StageClickedEventArgs e);
 }
