@@ -90,15 +90,15 @@ namespace BelneLia.CIMIO.Management.Server
         {
 
       
-            ServerRootScopeNode _this = this.ScopeNode as ServerRootScopeNode;
+            ServerRootScopeNode rootNode = this.ScopeNode as ServerRootScopeNode;
             // When servers are unavailable the list is not cleared; the error is shown instead.
-            if (_this.AddNewAvailabe)
+            if (rootNode.AddNewAvailabe)
             {
-                configurationControl.RefreshListView(_this.CimioServers);
+                configurationControl.RefreshListView(rootNode.CimioServers);
             }
             else
             {
-                configurationControl.ShowError("Cim-IO Interface Manager error", _this.LastError); 
+                configurationControl.ShowError("Cim-IO Interface Manager error", rootNode.LastError); 
             }
            
         }
